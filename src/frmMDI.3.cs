@@ -887,6 +887,8 @@ namespace LCD_Image_Converter
 		private void FlipHorizontal()
 		{
 			
+			// Mono's libgdiplus does not flip in place a bitmap that a Graphics has drawn on; a clone flips.
+			TrueSize = (Bitmap)TrueSize.Clone();
 			TrueSize.RotateFlip(RotateFlipType.RotateNoneFlipX);
 
 			// The flipped picture is copied before TrueSize is disposed; the copy is scaled to the
@@ -921,6 +923,8 @@ namespace LCD_Image_Converter
 		private void FlipVertical()
 		{
 			
+			// Mono's libgdiplus does not flip in place a bitmap that a Graphics has drawn on; a clone flips.
+			TrueSize = (Bitmap)TrueSize.Clone();
 			// Rotating 180 degrees and mirroring in X gives the same result as a vertical flip.
 			TrueSize.RotateFlip(RotateFlipType.Rotate180FlipX);
 			

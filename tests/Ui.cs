@@ -44,7 +44,7 @@ namespace LCD_Image_Converter.Tests
         protected static void Run(Action a)
         {
             Exception error = null;
-            invoker.Invoke((Action)(() => { try { a(); Application.DoEvents(); } catch (Exception e) { error = e; } }));
+            invoker.Invoke((Action)(() => { try { a(); } catch (Exception e) { error = e; } }));
             error = error ?? uiError; uiError = null;
             if (error != null) throw new Exception("On the UI thread: " + error.Message, error);
         }
