@@ -628,9 +628,10 @@ private void btnSaveToFile_Click(object sender, EventArgs e) {
 	saveFileDialog1.RestoreDirectory =true; 
 	if(saveFileDialog1.ShowDialog()==DialogResult.OK&&saveFileDialog1.FileName.Length>0){
 		FileInfo fForHexConv=new FileInfo(saveFileDialog1.FileName);
-		// The existing file is removed before the RichTextBox writes plain text to it.
+		// The existing file is removed before the records are written to it, each ending in the
+		// CR LF that ReadFile steps over (Mono's SaveFile PlainText writes LF only).
 		if(fForHexConv.Exists)fForHexConv.Delete();
-		txtFormated.SaveFile(saveFileDialog1.FileName,RichTextBoxStreamType.PlainText); 
+		File.WriteAllText(saveFileDialog1.FileName,string.Join("\r\n",txtFormated.Lines));
 	}
 }
 
