@@ -723,6 +723,7 @@ namespace LCD_Image_Converter
         private void SelectionForm()
         {
             frmSelect.Controls.Clear();
+            flPanel.Controls.Clear();
             Button btnAll = new Button();
             Button btnOK = new Button();
             Button btnDe = new Button();
@@ -827,9 +828,8 @@ namespace LCD_Image_Converter
                     CheckBox ch = (CheckBox)ctrl;
                     if (ch.Checked == true)
                     {
-                        // The control index becomes the character slot. This holds only while
-                        // flPanel contains just the 94 boxes in creation order, since its controls
-                        // are not cleared here before new boxes are added.
+                        // The control index becomes the character slot: flPanel holds just the
+                        // 94 boxes in creation order, since SelectionForm clears it first.
                         int index = flPanel.Controls.IndexOf(ctrl);
                         arr_Checked[index] = 1;
                         check_one = true;

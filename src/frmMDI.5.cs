@@ -99,14 +99,14 @@ public partial class frmMDI : Form{
 			else
 			 num_of_Bytes=(int)arrOffset[i+1]-(int)arrOffset[i]-1;
 			// Three header bytes come before the glyph data: its length (high byte, then low byte)
-			// and a width taken from arrPict_Width[0].
+			// and its own width from arrPict_Width[i].
 			arrBytes1=new byte[num_of_Bytes+3];
 			arrDataBytes.CopyTo((int)arrOffset[i]+1,arrBytes1,3,num_of_Bytes);
 			// Data length is split big-endian across two bytes. Example: 300 bytes gives 0x01,
 			// 0x2C.
 			arrBytes1[0]=(byte)(num_of_Bytes/256);
 			arrBytes1[1]=(byte)(num_of_Bytes%256);
-			arrBytes1[2]=byte.Parse(arrPict_Width[0].ToString());
+			arrBytes1[2]=byte.Parse(arrPict_Width[i].ToString());
 			Hex_Formated(0x10);
 		}
 		txtFormated.Text+=End_O_F; viewCodeToolStripMenuItem_Click(sender,e);
@@ -170,7 +170,6 @@ public partial class frmMDI : Form{
 		pictB.TabStop=false;
 		pictB.BackgroundImage=(Image)Bmp_new;
 		pictB.BorderStyle=BorderStyle.FixedSingle;
-		pictB.Capture=true;		
 		pictB.MouseClick+=new MouseEventHandler(PictBox_Click);
 		pictB.BackColor=	Color.LightGray;
 		tt1.SetToolTip(pictB,"0x"+(i+32).ToString("X2"));
