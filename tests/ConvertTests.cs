@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -23,22 +22,8 @@ namespace LCD_Image_Converter.Tests
 
         string Records { get { return Run(() => Get<RichTextBox>("txtFormated").Text); } }
 
-        /// <summary>The bytes of txtFormated's records, each record's count, address and checksum checked.</summary>
-        byte[] RecordBytes()
-        {
-            var lines = Records.Split(new[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries);
-            Assert.Equal(":00000001FF", lines.Last());
-            var data = new List<byte>();
-            foreach (var l in lines.Take(lines.Length - 1))
-            {
-                var b = Enumerable.Range(0, l.Length / 2).Select(i => Convert.ToByte(l.Substring(1 + 2 * i, 2), 16)).ToArray();
-                Assert.Equal(b[0] + 5, b.Length);
-                Assert.Equal(data.Count, b[1] * 256 + b[2]);
-                Assert.Equal(0, b.Sum(x => x) % 256);
-                data.AddRange(b.Skip(4).Take(b[0]));
-            }
-            return data.ToArray();
-        }
+        /// <summary>The data bytes of txtFormated's records.</summary>
+        byte[] RecordBytes() { return HexRecords(Records).SelectMany(b => b.Skip(4).Take(b[0])).ToArray(); }
 
         string Ink()
         {

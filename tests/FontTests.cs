@@ -139,16 +139,10 @@ namespace LCD_Image_Converter.Tests
             Assert.Equal("!Wi", string.Concat(Regex.Matches(hex, "// symbol (.)").Cast<Match>().Select(x => x.Groups[1].Value)));
             Assert.Contains("byte[]  arrOffset = new byte[]{ 0, ", hex);
             Assert.Contains("byte[]  arrPict_width:  = new byte[]{ " + string.Join(", ", widths) + "}", hex);
-            var records = Text("txtFormated").Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
-            Assert.Equal(":00000001FF", records.Last());
-            int address = 0, left = 0;
+            int left = 0;
             var heads = new System.Collections.Generic.List<int>();
-            foreach (var r in records.Take(records.Length - 1))
+            foreach (var b in HexRecords(Text("txtFormated")))
             {
-                var b = Enumerable.Range(0, r.Length / 2).Select(j => Convert.ToByte(r.Substring(1 + 2 * j, 2), 16)).ToArray();
-                Assert.Equal(0, b.Sum(x => x) % 256);
-                Assert.Equal(address, b[1] * 256 + b[2]);
-                address += b[0];
                 if (left == 0) { heads.Add(b[6]); left = b[4] * 256 + b[5] + 3; }
                 left -= b[0];
             }

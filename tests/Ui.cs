@@ -166,6 +166,23 @@ namespace LCD_Image_Converter.Tests
             };
         }
 
+        /// <summary>The Intel HEX records before the end record, as bytes; each count, running address and checksum checked.</summary>
+        protected static byte[][] HexRecords(string text)
+        {
+            var lines = text.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
+            Assert.Equal(":00000001FF", lines.Last());
+            int address = 0;
+            return lines.Take(lines.Length - 1).Select(l =>
+            {
+                var b = Enumerable.Range(0, l.Length / 2).Select(i => Convert.ToByte(l.Substring(1 + 2 * i, 2), 16)).ToArray();
+                Assert.Equal(b[0] + 5, b.Length);
+                Assert.Equal(address, b[1] * 256 + b[2]);
+                Assert.Equal(0, b.Sum(x => x) % 256);
+                address += b[0];
+                return b;
+            }).ToArray();
+        }
+
         protected static string TempFile(string ext)
         {
             return System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ext);
