@@ -9,8 +9,6 @@ namespace LCD_Image_Converter.Tests
 {
     public class ConvertTests : Ui
     {
-        void Dot(int x, int y) { Drag(x, y, x, y); }
-
         void Pick(string radio) { Run(() => Get<RadioButton>(radio).PerformClick()); }
 
         void Colours(string back, string fore)
@@ -31,17 +29,14 @@ namespace LCD_Image_Converter.Tests
             string s = c.Width + "x" + c.Height + " ";
             for (int y = 0; y < c.Height; y++)
                 for (int x = 0; x < c.Width; x++)
-                {
-                    Color p = c.GetPixel(x, y);
-                    s += p.A != 0 && p.ToArgb() != Color.White.ToArgb() ? "#" : ".";
-                }
+                    s += IsInk(c.GetPixel(x, y)) ? "#" : ".";
             return s;
         }
 
         [Fact]
         public void C1_ConvertImageGivesArrayAndRecords()
         {
-            Dot(0, 0); Dot(9, 0); Dot(47, 47);
+            Cell(0, 0); Cell(9, 0); Cell(47, 47);
             Click("mnuConvertImage");
             Assert.True(Get<Panel>("panel_Code").Visible);
             Assert.Contains("byte[]  arrDataBytes = new byte[]{ 128, 64, 0, ", Hex);
@@ -71,7 +66,7 @@ namespace LCD_Image_Converter.Tests
         {
             Pick(order);
             if (back != "") { Colours(back, "F800"); Pick("chkColor"); }
-            Dot(0, 0); Dot(9, 0); Dot(3, 20); Dot(47, 47);
+            Cell(0, 0); Cell(9, 0); Cell(3, 20); Cell(47, 47);
             string before = Ink();
             Assert.Equal(4, before.Count(ch => ch == '#'));
             Click("mnuConvertImage");
@@ -108,7 +103,7 @@ namespace LCD_Image_Converter.Tests
         [Fact]
         public void C1_RefusesWithoutColoursAndForCompressedOrVertical()
         {
-            Dot(0, 0);
+            Cell(0, 0);
             Colours("12AB", "");
             Pick("chkColor");
             Assert.Equal("Choose forecolor and backcolor!", Refusal());

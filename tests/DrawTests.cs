@@ -6,8 +6,6 @@ namespace LCD_Image_Converter.Tests
 {
     public class DrawTests : Ui
     {
-        void Cell(int x, int y, MouseButtons b = MouseButtons.Left) { Drag(x, y, x, y, b); }
-
         [Fact]
         public void D1_PenSetsAndClearsCells_KeyDPushesPen()
         {

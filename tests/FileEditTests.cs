@@ -46,7 +46,7 @@ namespace LCD_Image_Converter.Tests
         [Fact]
         public void F1_NewKeepsPictureAtChosenAnchor()
         {
-            Drag(47, 47, 47, 47);
+            Cell(47, 47);
             New(24, 24, 9);
             Assert.True(IsInk(23, 23));
         }
@@ -88,7 +88,7 @@ namespace LCD_Image_Converter.Tests
         {
             for (int i = 0; i < 2; i++)
             {
-                Drag(i, 4, i, 4);
+                Cell(i, 4);
                 string path = TempFile(".bmp");
                 OnDialog(FileName(path));
                 Click("saveToolStripMenuItem");
@@ -112,8 +112,8 @@ namespace LCD_Image_Converter.Tests
         [Fact]
         public void E1_UndoRedoFollowTheHistory()
         {
-            Drag(1, 1, 1, 1);
-            Drag(2, 2, 2, 2);
+            Cell(1, 1);
+            Cell(2, 2);
             Assert.True(Get<ToolStripMenuItem>("undoToolStripMenuItem").Enabled);
             Click("undoToolStripMenuItem");
             Assert.True(IsInk(1, 1));
@@ -138,7 +138,7 @@ namespace LCD_Image_Converter.Tests
             b.MakeTransparent(Color.White);
             Set("ClipBArea", b); Set("PasteClip", true);
             Run(() => Form.picClip.Visible = true);
-            Drag(5, 5, 5, 5);
+            Cell(5, 5);
             Assert.True(IsInk(5, 5) && IsInk(7, 5));
             Assert.False(IsInk(6, 5));
             Assert.False(Form.picClip.Visible);
@@ -149,7 +149,7 @@ namespace LCD_Image_Converter.Tests
         public void E3_ClearLeavesBlankCanvasOfCurrentSize()
         {
             New(64, 32);
-            Drag(3, 3, 3, 3);
+            Cell(3, 3);
             Click("menuItem9");
             Assert.Equal(new Size(64, 32), Canvas.Size);
             Assert.False(IsInk(3, 3));

@@ -103,14 +103,15 @@ namespace LCD_Image_Converter.Tests
             Mouse("pan1", "Up", b, x2 * m + 1, y2 * m + 1);
         }
 
+        /// <summary>A click on one grid cell.</summary>
+        protected void Cell(int x, int y, MouseButtons b = MouseButtons.Left) { Drag(x, y, x, y, b); }
+
         protected Bitmap Canvas { get { return Run(() => new Bitmap(Get<Bitmap>("TrueSize"))); } }
 
-        /// <summary>True where the canvas holds a set (non-empty) cell.</summary>
-        protected bool IsInk(int x, int y)
-        {
-            Color c = Run(() => Get<Bitmap>("TrueSize").GetPixel(x, y));
-            return c.A != 0 && c.ToArgb() != Color.White.ToArgb();
-        }
+        /// <summary>True for a set (non-empty) cell colour: neither transparent nor white.</summary>
+        protected static bool IsInk(Color c) { return c.A != 0 && c.ToArgb() != Color.White.ToArgb(); }
+
+        protected bool IsInk(int x, int y) { return IsInk(Run(() => Get<Bitmap>("TrueSize").GetPixel(x, y))); }
 
         // --- modal dialogs, answered from a timer while they run ---
         /// <summary>Arms a timer that answers the next modal dialog; call it before the click.</summary>
