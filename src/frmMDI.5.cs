@@ -298,8 +298,8 @@ public partial class frmMDI : Form{
 		    for (int v=0; v<hgth ; v++){
 			Color clr=Font_Convert.Item(index_).GetPixel(h,v);
 			// Counts as set any pixel darker than LightGray's ARGB value, plus any pixel with full
-			// red. Red marks pixels edited by hand.
-			if (clr.ToArgb()<Color.LightGray.ToArgb()|Font_Convert.Item(index_).GetPixel(h,v).R==0xFF){
+			// red but white. Red marks pixels set by hand, white pixels erased by hand.
+			if (clr.ToArgb()<Color.LightGray.ToArgb()|(Font_Convert.Item(index_).GetPixel(h,v).R==0xFF&clr.ToArgb()!=Color.White.ToArgb())){
 				Fill_Bitmap(ClipScale,h,v);
 			 }
 		}

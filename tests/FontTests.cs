@@ -91,6 +91,9 @@ namespace LCD_Image_Converter.Tests
             Run(() => num.Value = 7);
             Click("btnScale");
             Assert.Equal(new Size(Glyph(2).Width * 7, Glyph(2).Height * 7), Shown);
+            // The erased cell stays clear in the re-magnified view, as Convert reads it.
+            var view = Get<PictureBox>("picClip_Font");
+            Assert.False(IsInk(Run(() => ((Bitmap)view.Image).GetPixel(3, 3))));
         }
 
         [Fact]
