@@ -33,6 +33,7 @@ namespace LCD_Image_Converter
             string str = "";
 
             GetCLRS = DrawA.GetPixel(e.X, e.Y);
+            DrawA.Dispose();
 
             int RRR, GGG, BBB, sum;
 
@@ -271,12 +272,13 @@ namespace LCD_Image_Converter
 			dlgFont.Controls.Add(Ob);
 
 			DialogResult result = dlgFont.ShowDialog();
-			if (result == System.Windows.Forms.DialogResult.OK)
+			// Only whole sizes from 1 up are taken; empty, negative or non-numeric text leaves the
+			// canvas as it is.
+			UInt32 newWidth, newHeight;
+			if (result == System.Windows.Forms.DialogResult.OK && UInt32.TryParse(TbWidth.Text, out newWidth) && UInt32.TryParse(TbHeight.Text, out newHeight) && newWidth > 0 && newHeight > 0)
 			{
-				// UInt32.Parse throws on empty, negative or non-numeric text, and nothing here
-				// catches it.
-				pWidth=System.UInt32.Parse(TbWidth.Text);
-				pHeight=System.UInt32.Parse(TbHeight.Text);
+				pWidth=newWidth;
+				pHeight=newHeight;
 				
 				// If either side is too large, both are reset to the maximum of 320 x 280, not
 				// just the side that was exceeded.
@@ -355,9 +357,9 @@ namespace LCD_Image_Converter
 				{
 					InitializeDrawingArea_();
 				}			
-				dlgFont.Close();
-				dlgFont.Dispose();			
 			}
+			dlgFont.Close();
+			dlgFont.Dispose();			
 		}
 
 		/// <summary>
@@ -582,8 +584,8 @@ namespace LCD_Image_Converter
 			if(tracking)
 			{
 				// The size shown is based on the two corner pixels. For example, from 2 to 5 it
-				// shows |5-2+1| = 4.
-				brS1.Text="Size: "+(Math.Abs(x-xL+1)).ToString()+", "+(Math.Abs(y-yL+1)).ToString();
+				// shows |5-2|+1 = 4.
+				brS1.Text="Size: "+(Math.Abs(x-xL)+1).ToString()+", "+(Math.Abs(y-yL)+1).ToString();
 			}
 
 			if(x>pan1.Width)
@@ -650,8 +652,8 @@ namespace LCD_Image_Converter
 
 
 					
-					g.FillRectangle(new SolidBrush(GetCLRS), x*Mass, y*Mass , Mass, Mass);
-					g.DrawRectangle(new System.Drawing.Pen(System.Drawing.Color.Black, 1), x*Mass, y*Mass , Mass, Mass);
+					using(SolidBrush cell=new SolidBrush(GetCLRS)) g.FillRectangle(cell, x*Mass, y*Mass , Mass, Mass);
+					g.DrawRectangle(Pens.Black, x*Mass, y*Mass , Mass, Mass);
 					
 				}
 			}
@@ -793,9 +795,8 @@ namespace LCD_Image_Converter
 				GraphicsPath myPath = new GraphicsPath();
 
                 
-				// A drag to the left or upward gives a negative width or height. The empty catch
-				// then swallows any exception, and nothing is drawn.
-				myPath.AddEllipse(xL, yL, x-xL+1, y-yL+1);
+				// A drag to the left or upward works too: the box starts at the smaller corner.
+				myPath.AddEllipse(Math.Min(xL, x), Math.Min(yL, y), Math.Abs(x-xL)+1, Math.Abs(y-yL)+1);
 				g.FillPath(b,  myPath);
 
 				FillPixels();
@@ -829,7 +830,7 @@ namespace LCD_Image_Converter
 			{
 	
 			
-				g.FillRectangle(b, xL, yL, x-xL+1, y-yL+1);
+				g.FillRectangle(b, Math.Min(xL, x), Math.Min(yL, y), Math.Abs(x-xL)+1, Math.Abs(y-yL)+1);
 				FillPixels();
 			}
 			catch
@@ -895,7 +896,7 @@ namespace LCD_Image_Converter
 			{
 				// Unlike the filled rectangle there is no +1, because a pen outline of width w
 				// covers x..x+w.
-				g.DrawRectangle(p, xL , yL , x-xL, y-yL);
+				g.DrawRectangle(p, Math.Min(xL, x), Math.Min(yL, y), Math.Abs(x-xL), Math.Abs(y-yL));
 				FillPixels();
 			}
 			catch
@@ -926,7 +927,7 @@ namespace LCD_Image_Converter
 			Graphics g = Graphics.FromImage(TrueSize);
 			try
 			{
-				g.DrawEllipse(p, xL , yL , x-xL, y-yL);
+				g.DrawEllipse(p, Math.Min(xL, x), Math.Min(yL, y), Math.Abs(x-xL), Math.Abs(y-yL));
 				FillPixels();
 			}
 			catch
@@ -1010,6 +1011,8 @@ namespace LCD_Image_Converter
 				return;
 			}
 			// The extra 5 pixels of width leave room for glyph overhang past the measured width.
+			TxtGraph.Dispose();
+			ClipBArea.Dispose();
 			ClipBArea=new Bitmap((int)(measure.Width+5),(int)(measure.Height));
 			TxtGraph=Graphics.FromImage(ClipBArea);
 			TxtGraph.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;

@@ -149,14 +149,16 @@ namespace LCD_Image_Converter
 			if(res == DialogResult.OK)
 			{
 				System.Drawing.Imaging.ImageCodecInfo Ici;
-				// The 1:1 TrueSize bitmap is saved, not the zoomed view with its grid.
-				Ici = GetEncoderInfo("image/tiff");
+				// The 1:1 TrueSize bitmap is saved, not the zoomed view with its grid, in the format
+				// that the file's extension names (the chosen filter adds it); any other is TIFF.
+				string ext = Path.GetExtension(saveDlg.FileName).ToUpper();
+				Ici = GetEncoderInfo(ext == ".BMP" ? "image/bmp" : ext == ".JPG" ? "image/jpeg" : ext == ".GIF" ? "image/gif" : "image/tiff");
 
 				System.Drawing.Imaging.Encoder Enc = System.Drawing.Imaging.Encoder.SaveFlag;
 				System.Drawing.Imaging.EncoderParameter EncParm;
 				System.Drawing.Imaging.EncoderParameters EncParms = new System.Drawing.Imaging.EncoderParameters(1);
 		
-				Enc = System.Drawing.Imaging.Encoder.ChrominanceTable;
+				Enc = System.Drawing.Imaging.Encoder.ColorDepth;
 				EncParm = new System.Drawing.Imaging.EncoderParameter(Enc, 11L);
 				EncParms = new System.Drawing.Imaging.EncoderParameters(1);
 
@@ -187,9 +189,10 @@ namespace LCD_Image_Converter
 
 			if(res == DialogResult.OK)
 			{
-				// The old bitmaps are released before the new ones are assigned; every path below
-				// must end with both DrawingArea and TrueSize reassigned, or later painting uses
-				// disposed objects.
+				// The picture is loaded before the old bitmaps are released, so a file that is no
+				// picture throws while DrawingArea and TrueSize are still whole; every path below
+				// must end with both reassigned, or later painting uses disposed objects.
+				Bitmap Img = (Bitmap) Image.FromFile(dlg.FileName, true);
 				DrawingArea.Dispose();
 				TrueSize.Dispose();
 				Graphics T = pan1.CreateGraphics();
@@ -198,8 +201,6 @@ namespace LCD_Image_Converter
 				Graphics TP = PictB.CreateGraphics();
 				TP.Clear(PictB.BackColor);
 				TP.Dispose();
-
-				Bitmap Img = (Bitmap) Image.FromFile(dlg.FileName, true);
 
 				// The canvas takes the picture's own size and each pixel becomes a Mass by Mass
 				// cell, so a 16 x 8 picture at Mass 10 gives a 160 x 80 panel.
@@ -246,6 +247,7 @@ namespace LCD_Image_Converter
 					}
 
 				}
+				Img.Dispose();
 
 			}
 			dlg.Dispose();
@@ -264,13 +266,14 @@ namespace LCD_Image_Converter
 
 			if(res == DialogResult.OK)
 			{
+				Image GetIm = Image.FromFile(dlg.FileName, true);
 				DrawingArea.Dispose();
 				TrueSize.Dispose();
 
-				Image GetIm = Image.FromFile(dlg.FileName, true);
 				// Unlike the open command, the picture is scaled to the current grid size (pan1
 				// size / Mass), so the canvas dimensions stay unchanged.
 				Bitmap Img = new Bitmap(GetIm, new Size(pan1.Width/Mass, pan1.Height/Mass));
+				GetIm.Dispose();
 				
 				Graphics T = pan1.CreateGraphics();
 				T.Clear(pan1.BackColor);
@@ -322,6 +325,7 @@ namespace LCD_Image_Converter
 
 			if(res == DialogResult.OK)
 			{
+				Image GetIm = Image.FromFile(dlg.FileName, true);
 				DrawingArea.Dispose();
 				TrueSize.Dispose();
 
@@ -332,9 +336,9 @@ namespace LCD_Image_Converter
 				TP.Clear(PictB.BackColor);
 				TP.Dispose();
 
-				Image GetIm = Image.FromFile(dlg.FileName, true);
 				// The picture is scaled to the current grid, same as the plain import.
 				Bitmap Img = new Bitmap(GetIm, new Size(pan1.Width/Mass, pan1.Height/Mass));
+				GetIm.Dispose();
 				DrawingArea = new Bitmap(Img, pan1.Size);
 				DrawingArea.MakeTransparent(pan1.BackColor);
 				TrueSize = new Bitmap(pan1.Width/Mass, pan1.Height/Mass);
@@ -379,6 +383,8 @@ namespace LCD_Image_Converter
 
 			if(res == DialogResult.OK)
 			{
+				// The canvas is resized to the picture, as in the plain open command.
+				Bitmap Img = (Bitmap) Image.FromFile(dlg.FileName, true);
 				DrawingArea.Dispose();
 				TrueSize.Dispose();
 				Graphics T = pan1.CreateGraphics();
@@ -387,9 +393,6 @@ namespace LCD_Image_Converter
 				Graphics TP = PictB.CreateGraphics();
 				TP.Clear(PictB.BackColor);
 				TP.Dispose();
-
-				// The canvas is resized to the picture, as in the plain open command.
-				Bitmap Img = (Bitmap) Image.FromFile(dlg.FileName, true);
 
 				pan1.Height = Img.Size.Height*Mass;
 				pan1.Width = Img.Size.Width*Mass;
@@ -408,6 +411,7 @@ namespace LCD_Image_Converter
 				DrawNet(DrawingArea);
   
 				//каждый пиксель переносим в своем цвете
+				Color brush = brsh_Color;
 				for(int i =0; i < Img.Width; i++)
 				{
 					for(int ii=0; ii < Img.Height; ii++)
@@ -418,6 +422,8 @@ namespace LCD_Image_Converter
 					}
 
 				}
+				brsh_Color = brush;
+				Img.Dispose();
 			}
 			dlg.Dispose();
 		}
@@ -529,14 +535,18 @@ namespace LCD_Image_Converter
 					byte Dt1_;
 					byte Dt2_;
 
-					// Bytes 3 and 4 form the background color and bytes 5 and 6 the font color,
-					// each shown as four hex digits; 0xFF then 0x7F gives "FF7F".
-					Dt1_ = (byte)arrBytes[3];
-					Dt2_ = (byte)arrBytes[4];
-					tColor_b.Text = Dt1_.ToString("X2") + Dt2_.ToString("X2");
-					Dt1_ = (byte)arrBytes[5];
-					Dt2_ = (byte)arrBytes[6];
-					tColor_f.Text = Dt1_.ToString("X2") + Dt2_.ToString("X2");
+					// In a colour file bytes 3 and 4 form the background color and bytes 5 and 6 the
+					// font color, each shown as four hex digits; 0xFF then 0x7F gives "FF7F". A mono
+					// file has none, and may hold fewer bytes.
+					if (ColorFlg)
+					{
+						Dt1_ = (byte)arrBytes[3];
+						Dt2_ = (byte)arrBytes[4];
+						tColor_b.Text = Dt1_.ToString("X2") + Dt2_.ToString("X2");
+						Dt1_ = (byte)arrBytes[5];
+						Dt2_ = (byte)arrBytes[6];
+						tColor_f.Text = Dt1_.ToString("X2") + Dt2_.ToString("X2");
+					}
 
 					DrawP();
 
@@ -594,40 +604,47 @@ namespace LCD_Image_Converter
 			byte Tmpbyte;
 			int JJ = 0;
 
-			do
+			// A malformed record throws; the file is closed all the same.
+			try
 			{
-				Tmpsz = new char[3];
-				Tmpsz = rdr.ReadChars(3);
-				st.Position = st.Position + 6;
-				// Only the two digits after the leading character are parsed; a count of 0 ends
-				// reading.
-				Tmpbyte = byte.Parse(Tmpsz[1].ToString()+Tmpsz[2].ToString(), NumberStyles.HexNumber);
-
-				if(Tmpbyte == 0)
+				do
 				{
-					break;
-				}
-				else
-				{
-					// A count of 0x10 reads 32 characters, giving 16 bytes.
-					Tmpsz = new char[Tmpbyte*2];
-					Tmpsz = rdr.ReadChars(Tmpbyte*2);
-				
-					st.Position = st.Position + 4;
+					Tmpsz = new char[3];
+					Tmpsz = rdr.ReadChars(3);
+					st.Position = st.Position + 6;
+					// Only the two digits after the leading character are parsed; a count of 0 ends
+					// reading.
+					Tmpbyte = byte.Parse(Tmpsz[1].ToString()+Tmpsz[2].ToString(), NumberStyles.HexNumber);
 
-					for(JJ = 0; JJ < Tmpsz.Length; JJ = JJ+2)
+					if(Tmpbyte == 0)
 					{
-
-						// Pairs containing characters other than letters and digits are dropped
-						// instead of parsed.
-						if((Char.IsLetterOrDigit(Tmpsz[JJ])) & (Char.IsLetterOrDigit(Tmpsz[JJ+1])))
-							arrBytes.Add(byte.Parse(Tmpsz[JJ].ToString()+Tmpsz[JJ+1].ToString(), NumberStyles.HexNumber));
-					
+						break;
 					}
-				}
-			}while(st.Position <= st.Length);
-			rdr.Close();
-			st.Close();
+					else
+					{
+						// A count of 0x10 reads 32 characters, giving 16 bytes.
+						Tmpsz = new char[Tmpbyte*2];
+						Tmpsz = rdr.ReadChars(Tmpbyte*2);
+				
+						st.Position = st.Position + 4;
+
+						for(JJ = 0; JJ < Tmpsz.Length; JJ = JJ+2)
+						{
+
+							// Pairs containing characters other than letters and digits are dropped
+							// instead of parsed.
+							if((Char.IsLetterOrDigit(Tmpsz[JJ])) & (Char.IsLetterOrDigit(Tmpsz[JJ+1])))
+								arrBytes.Add(byte.Parse(Tmpsz[JJ].ToString()+Tmpsz[JJ+1].ToString(), NumberStyles.HexNumber));
+					
+						}
+					}
+				}while(st.Position <= st.Length);
+			}
+			finally
+			{
+				rdr.Close();
+				st.Close();
+			}
 
 			//переводим наш список массивов в одномерный массив	
 			arrPict = arrBytes.ToArray(System.Type.GetType("System.Byte"));
@@ -704,6 +721,8 @@ namespace LCD_Image_Converter
 			// A copy of the old picture is taken before TrueSize is replaced, since it is the
 			// source for the anchored redraw below.
 			Bitmap TmpBr = new Bitmap(TrueSize);
+			DrawingArea.Dispose();
+			TrueSize.Dispose();
 			DrawingArea = new Bitmap(pan1.ClientRectangle.Width, pan1.ClientRectangle.Height);
 			TrueSize = new Bitmap(pan1.ClientRectangle.Width/Mass, pan1.ClientRectangle.Height/Mass);
 
@@ -789,6 +808,7 @@ namespace LCD_Image_Converter
 			}
 
 			g2.Dispose();
+			TmpBr.Dispose();
 
 			//После изменения масштаба ВСЕ должно остаться в прежнем состоянии
 			FillPixels();
@@ -888,7 +908,9 @@ namespace LCD_Image_Converter
 		{
 			
 			// Mono's libgdiplus does not flip in place a bitmap that a Graphics has drawn on; a clone flips.
-			TrueSize = (Bitmap)TrueSize.Clone();
+			Bitmap drawn = TrueSize;
+			TrueSize = (Bitmap)drawn.Clone();
+			drawn.Dispose();
 			TrueSize.RotateFlip(RotateFlipType.RotateNoneFlipX);
 
 			// The flipped picture is copied before TrueSize is disposed; the copy is scaled to the
@@ -908,6 +930,7 @@ namespace LCD_Image_Converter
 			DrawingArea = new Bitmap(pan1.Width, pan1.Height);
 			DrawingArea.MakeTransparent(pan1.BackColor); 
 			TrueSize = new Bitmap(flip, flip.Size);
+			flip.Dispose();
 
 			TP.DrawImage(TrueSize, 0, 0);
 			TP.Dispose();
@@ -924,7 +947,9 @@ namespace LCD_Image_Converter
 		{
 			
 			// Mono's libgdiplus does not flip in place a bitmap that a Graphics has drawn on; a clone flips.
-			TrueSize = (Bitmap)TrueSize.Clone();
+			Bitmap drawn = TrueSize;
+			TrueSize = (Bitmap)drawn.Clone();
+			drawn.Dispose();
 			// Rotating 180 degrees and mirroring in X gives the same result as a vertical flip.
 			TrueSize.RotateFlip(RotateFlipType.Rotate180FlipX);
 			
@@ -943,6 +968,7 @@ namespace LCD_Image_Converter
 			DrawingArea = new Bitmap(pan1.Width, pan1.Height);
 			DrawingArea.MakeTransparent(pan1.BackColor); 
 			TrueSize = new Bitmap(vert, vert.Size);
+			vert.Dispose();
 
 			TP.DrawImage(TrueSize, 0, 0);
 			TP.Dispose();
@@ -959,9 +985,14 @@ namespace LCD_Image_Converter
 			
 			TrueSize.RotateFlip(RotateFlipType.Rotate90FlipNone);
 
-			// The rotated picture is scaled back to the preview box size, so the stored size stays
-			// that of PictB.
-			Bitmap	rot = new Bitmap(TrueSize, PictB.Size);
+			// The rotated picture keeps its own size, so a canvas that is not square swaps its width
+			// and height; the preview box and the grid follow it.
+			Bitmap	rot = new Bitmap(TrueSize);
+			PictB.Size = rot.Size;
+			pan1.Size = new Size(rot.Width * Mass, rot.Height * Mass);
+			pan1.Left = PictB.Left + PictB.Width + 60;
+			brSize.Text = rot.Width + " x " + rot.Height;
+			GetClr.Location = new Point(pan1.Left + pan1.Width + 50, pan1.Top);
 			DrawingArea.Dispose();
 			TrueSize.Dispose();
 			//Для обновления
@@ -975,6 +1006,7 @@ namespace LCD_Image_Converter
 			DrawingArea = new Bitmap(pan1.Width, pan1.Height);
 			DrawingArea.MakeTransparent(pan1.BackColor); 
 			TrueSize = new Bitmap(rot, rot.Size);
+			rot.Dispose();
 
 			TP.DrawImage(TrueSize, 0, 0);
 			TP.Dispose();

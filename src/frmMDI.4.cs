@@ -91,7 +91,7 @@ namespace LCD_Image_Converter
             byte i = 7;
             idth = (byte)arrPict.GetValue(startI + 2);
             if (!IsCompressed) { Вypx = idth * 8; Вypy = Size_Of_Picture / idth; }
-            else { Вypx = idth; Вypy = ((Size_Of_Picture * 8) / idth) - 1; }
+            else { Вypx = idth; Вypy = (Size_Of_Picture * 8 - 1) / idth; }
 
             DrawingArea = new Bitmap(Вypx * Mass, Вypy * Mass);
             DrawingArea.MakeTransparent(pan1.BackColor);
@@ -355,9 +355,9 @@ namespace LCD_Image_Converter
             Graphics _g = Graphics.FromImage(ClipScale);
             if (Butt == MouseButtons.Left)
             {
-                _g.FillRectangle(new SolidBrush(brsh_Color), x1 * Mass,
+                using (SolidBrush cell = new SolidBrush(brsh_Color)) _g.FillRectangle(cell, x1 * Mass,
                    y1 * Mass, Mass, Mass);
-                _g.DrawRectangle(new Pen(Color.Black), x1 * Mass,
+                _g.DrawRectangle(Pens.Black, x1 * Mass,
                    y1 * Mass, Mass, Mass);
 
                 TrueBmp.SetPixel(x1, y1, Color.Red);
@@ -366,9 +366,9 @@ namespace LCD_Image_Converter
             {
                 if (x1 > TrueBmp.Width || y1 > TrueBmp.Height) return;
 
-                _g.FillRectangle(new SolidBrush(picClip_Font.BackColor), x1 * Mass,
+                using (SolidBrush cell = new SolidBrush(picClip_Font.BackColor)) _g.FillRectangle(cell, x1 * Mass,
                    y1 * Mass, Mass, Mass);
-                _g.DrawRectangle(new Pen(Color.Black), x1 * Mass,
+                _g.DrawRectangle(Pens.Black, x1 * Mass,
                 y1 * Mass, Mass, Mass);
 
                 TrueBmp.SetPixel(x1, y1, picClip_Font.BackColor);

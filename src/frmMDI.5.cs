@@ -81,7 +81,7 @@ public partial class frmMDI : Form{
 		if(H_Encoding)hor_str="width";
 		else hor_str="height";
 		txtHex.Text+="\r\n//Pict_"+hor_str+" in "+str_Compress+"\r\n";
-		txtHex.Text+="byte[]  arrPict_"+hor_str+": ";
+		txtHex.Text+="byte[]  arrPict_"+hor_str;
 		txtHex.Text+=ArrSum;
 		arDRW=arrPict_Width.GetEnumerator();
 		Str_1="";
@@ -154,6 +154,7 @@ public partial class frmMDI : Form{
 		Grph=Graphics.FromImage(Bmp_new);
 		SizeF text_Size=new SizeF();
 		text_Size=Grph.MeasureString(wrt,LargeFont);
+		Grph.Dispose();Bmp_new.Dispose();
 		Bmp_new=new Bitmap((int)text_Size.Width,(int)text_Size.Height);
 		Grph = Graphics.FromImage (Bmp_new);
 		Grph.TextRenderingHint = System.Drawing.Text.TextRenderingHint.SingleBitPerPixel;
@@ -214,6 +215,7 @@ public partial class frmMDI : Form{
 	  // ampersand. The later test against "&" therefore never matches.
 	  if(wrt=="&")wrt+="&";
 	  Size txtSz=TextRenderer.MeasureText(grph,wrt,Glob_Font,proposedSize, flags_1);
+	  grph.Dispose();BMP.Dispose();
  	 // Italic styles lean beyond the measured box, so 8 extra pixels of width stop the slant from
  	 // being cut off.
  	 if(Glob_Font.Style.ToString().Equals("Bold, Italic")||Glob_Font.Style==FontStyle.Italic)

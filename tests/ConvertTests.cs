@@ -89,6 +89,19 @@ namespace LCD_Image_Converter.Tests
             }
         }
 
+        [Fact]
+        public void F5_CompressedLittleEndianFileKeepsItsLastRow()
+        {
+            // 10 x 2, least significant bit first, the rows running on across bytes: (0,0) and (9,1) set.
+            string path = TempFile(".hex");
+            File.WriteAllText(path, ":0600000000030A010008E4\r\n:00000001FF\r\n");
+            Pick("rd_LittleE");
+            Pick("chCompress");
+            OnDialog(FileName(path));
+            Click("openHEXFileToolStripMenuItem");
+            Assert.Equal("10x2 #..................#", Ink());
+        }
+
         string Refusal()
         {
             string said = null;

@@ -35,6 +35,13 @@ namespace LCD_Image_Converter.Tests
             Assert.False(IsInk(35, 15));
             Tool(3); Drag(30, 30, 40, 40);
             Assert.True(IsInk(35, 35));
+            // Dragged up and to the left, a shape fills the same box.
+            Tool(5); Drag(24, 24, 20, 20);
+            Assert.True(IsInk(20, 20) && IsInk(24, 24));
+            Tool(4); Drag(14, 24, 10, 20);
+            Assert.True(IsInk(10, 20) && IsInk(14, 22));
+            Tool(3); Drag(26, 46, 20, 40);
+            Assert.True(IsInk(20, 43));
         }
 
         [Fact]
@@ -83,6 +90,14 @@ namespace LCD_Image_Converter.Tests
             Tool(9);
             Assert.True(IsInk(2, 46));
             Assert.False(IsInk(46, 45));
+            // A canvas that is not square swaps its width and height.
+            New(20, 10, 1);
+            Cell(0, 0);
+            Tool(9);
+            Assert.Equal(new Size(10, 20), Canvas.Size);
+            Assert.Equal(new Size(50, 100), Get<Panel>("pan1").Size);
+            Assert.True(IsInk(9, 0));
+            Assert.False(IsInk(0, 0));
         }
 
         [Fact]

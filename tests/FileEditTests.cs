@@ -8,23 +8,14 @@ namespace LCD_Image_Converter.Tests
 {
     public class FileEditTests : Ui
     {
-        void New(int w, int h, int anchor = -1, Action<Form> next = null)
-        {
-            OnDialog(dlg =>
-            {
-                var boxes = dlg.Controls.OfType<TextBox>().ToArray();
-                boxes[0].Text = w.ToString(); boxes[1].Text = h.ToString();
-                if (anchor >= 0) Find<RadioButton>(dlg, r => r.Name == "radioButton" + anchor).Checked = true;
-                if (next != null) OnDialog(next);
-                Ok(dlg);
-            });
-            Click("btnNew");
-        }
-
         [Fact]
         public void F1_NewResizesAndCapsAt320x280()
         {
             New(64, 32);
+            Assert.Equal(new Size(64, 32), Canvas.Size);
+            // An empty or zero size leaves the canvas as it is.
+            New("", 16);
+            New(0, 16);
             Assert.Equal(new Size(64, 32), Canvas.Size);
             string said = null;
             New(400, 300, next: Message(t => said = t));
@@ -59,6 +50,13 @@ namespace LCD_Image_Converter.Tests
             Assert.Equal(new Size(10, 6), Canvas.Size);
             Assert.True(IsInk(2, 3));
             Assert.False(IsInk(3, 3));
+            // A file that is no picture fails before the canvas is let go, so it still draws.
+            string junk = TempFile(".bmp");
+            System.IO.File.WriteAllText(junk, "no picture");
+            OnDialog(FileName(junk));
+            Assert.ThrowsAny<Exception>(() => Click("openToolStripMenuItem"));
+            Cell(4, 4);
+            Assert.True(IsInk(4, 4));
         }
 
         [Fact]
@@ -99,6 +97,11 @@ namespace LCD_Image_Converter.Tests
                     Assert.NotEqual(Color.Red.ToArgb(), saved.GetPixel(5, 5).ToArgb());
                 }
             }
+            // The GIF filter writes a GIF file.
+            string gif = TempFile("");
+            OnDialog(dlg => { Find<ComboBox>(dlg, c => c.DropDownStyle == ComboBoxStyle.DropDownList).SelectedIndex = 2; FileName(gif)(dlg); });
+            Click("saveToolStripMenuItem");
+            using (var saved = Image.FromFile(gif + ".GIF")) Assert.Equal(System.Drawing.Imaging.ImageFormat.Gif, saved.RawFormat);
         }
 
         [Fact]

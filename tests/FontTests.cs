@@ -141,7 +141,7 @@ namespace LCD_Image_Converter.Tests
             string hex = Text("txtHex");
             Assert.Equal("!Wi", string.Concat(Regex.Matches(hex, "// symbol (.)").Cast<Match>().Select(x => x.Groups[1].Value)));
             Assert.Contains("byte[]  arrOffset = new byte[]{ 0, ", hex);
-            Assert.Contains("byte[]  arrPict_width:  = new byte[]{ " + string.Join(", ", widths) + "}", hex);
+            Assert.Contains("byte[]  arrPict_width = new byte[]{ " + string.Join(", ", widths) + "}", hex);
             int left = 0;
             var heads = new System.Collections.Generic.List<int>();
             foreach (var b in HexRecords(Text("txtFormated")))

@@ -143,6 +143,20 @@ namespace LCD_Image_Converter.Tests
             return null;
         }
 
+        /// <summary>File > New: types the width and height into the size dialog, ticks anchor 1..9 if given, and clicks OK.</summary>
+        protected void New(object w, object h, int anchor = -1, Action<Form> next = null)
+        {
+            OnDialog(dlg =>
+            {
+                var boxes = dlg.Controls.OfType<TextBox>().ToArray();
+                boxes[0].Text = w.ToString(); boxes[1].Text = h.ToString();
+                if (anchor >= 0) Find<RadioButton>(dlg, r => r.Name == "radioButton" + anchor).Checked = true;
+                if (next != null) OnDialog(next);
+                Ok(dlg);
+            });
+            Click("btnNew");
+        }
+
         /// <summary>Types a path into a file dialog's name box and clicks its Open/Save button.</summary>
         protected static Action<Form> FileName(string path)
         {
