@@ -176,7 +176,7 @@ namespace LCD_Image_Converter {
 		private ArrayList arrDataBytes = new ArrayList();
 		private ArrayList arrPict_Width = new ArrayList();
 		private ArrayList arrOffset = new ArrayList();
-		private UndoRedo_ undoRedo = new UndoRedo_();
+		private UndoRedo undoRedo = new UndoRedo();
 		private ArrayList arrBytes = new ArrayList();
 		private Array arrPict;
 		private byte[] arrBytes1;

@@ -3,7 +3,7 @@ using System.Drawing;
 
 namespace LCD_Image_Converter
 {
-    class UndoRedo_
+    class UndoRedo
     {
         Stack<Bitmap> UndoStack = new Stack<Bitmap>();
         Stack<Bitmap> RedoStack = new Stack<Bitmap>();
