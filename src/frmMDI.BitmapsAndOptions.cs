@@ -21,39 +21,39 @@ namespace LCD_Image_Converter
         {
             // Header layout shared by all four draw methods: the byte at startI+2 is the width
             // field, and pixel data starts three bytes in, or seven when four colour bytes follow.
-            int Вypx, Вypy, countX, countY, f;
-            byte idth;
+            int width_px, height_px, countX, countY, f;
+            byte width_field;
             byte i = 8;
-            idth = (byte)arrPict.GetValue(startI+2);
+            width_field = (byte)arrPict.GetValue(startI+2);
             // Uncompressed, the field counts bytes per row, so 2 gives 16 pixels across and a
             // 32-byte picture is 16 rows tall. Compressed, the field is the pixel width itself and
             // rows come from the total bit count: 32 bytes at width 10 give 256 / 10 = 25 rows.
-            if (!IsCompressed) { Вypx = idth * 8; Вypy = Size_Of_Picture / idth; }
-            else { Вypx = idth; Вypy = Size_Of_Picture * 8 / idth; }
+            if (!IsCompressed) { width_px = width_field * 8; height_px = Size_Of_Picture / width_field; }
+            else { width_px = width_field; height_px = Size_Of_Picture * 8 / width_field; }
 
             // Every picture pixel becomes a Mass x Mass cell on the zoomed grid, so a 16 x 16
             // picture at Mass 8 needs a 128 x 128 drawing area.
-            DrawingArea = new Bitmap(Вypx * Mass , Вypy * Mass );
+            DrawingArea = new Bitmap(width_px * Mass , height_px * Mass );
             DrawingArea.MakeTransparent(pan1.BackColor);
-            TrueSize = new Bitmap(Вypx, Вypy);
+            TrueSize = new Bitmap(width_px, height_px);
 
             pan1.Size = new Size(DrawingArea.Width, DrawingArea.Height);
             PictB.Size = TrueSize.Size;
             pan1.Left = PictB.Left + PictB.Width + 60;
-            brSize.Text = Вypx + " x " + Вypy;
+            brSize.Text = width_px + " x " + height_px;
             DrawNet(DrawingArea);            
             countX = 0; countY = 0;
             byte mB, mask;
-            int idth_index = 3;
+            int data_start = 3;
             // This offset has to match what the Fill_ methods write when ColorFlg is set: two
             // bytes from tColor_b and then two from tColor_f.
-            if (ColorFlg ) idth_index += 4; //если есть номер цвета - добавляем поле с цветовой кодировкой
+            if (ColorFlg ) data_start += 4; //если есть номер цвета - добавляем поле с цветовой кодировкой
             brsh_Color = Color.Red;
 
 
             // The loop reads exactly Size_Of_Picture bytes. It stops early when the array ends, so
             // a short array gives a partly drawn picture and raises no error.
-            for (f = startI + idth_index; f <= startI + Size_Of_Picture + idth_index-1; f++)
+            for (f = startI + data_start; f <= startI + Size_Of_Picture + data_start-1; f++)
             {
                 if (f>= arrPict.Length) return;
                 mB = (byte)arrPict.GetValue(f); i = 0;
@@ -72,7 +72,7 @@ namespace LCD_Image_Converter
                     // Pixels run on across byte boundaries, so in compressed data a row can end
                     // partway through a byte. Uncompressed rows are whole bytes, so each row ends
                     // on a byte boundary.
-                    if (countX == Вypx) { countX = 0; countY++; }
+                    if (countX == width_px) { countX = 0; countY++; }
                 }
             }
         }
@@ -86,29 +86,29 @@ namespace LCD_Image_Converter
         /// <param name="posY">- позиция У</param>
         private void DrawsH_Little(int startI, int Size_Of_Picture, int posX, int posY)
         {
-            int Вypx, Вypy, countX, countY, f;
-            byte idth; 
+            int width_px, height_px, countX, countY, f;
+            byte width_field; 
             byte i = 7;
-            idth = (byte)arrPict.GetValue(startI + 2);
-            if (!IsCompressed) { Вypx = idth * 8; Вypy = Size_Of_Picture / idth; }
-            else { Вypx = idth; Вypy = (Size_Of_Picture * 8 - 1) / idth; }
+            width_field = (byte)arrPict.GetValue(startI + 2);
+            if (!IsCompressed) { width_px = width_field * 8; height_px = Size_Of_Picture / width_field; }
+            else { width_px = width_field; height_px = (Size_Of_Picture * 8 - 1) / width_field; }
 
-            DrawingArea = new Bitmap(Вypx * Mass, Вypy * Mass);
+            DrawingArea = new Bitmap(width_px * Mass, height_px * Mass);
             DrawingArea.MakeTransparent(pan1.BackColor);
-            TrueSize = new Bitmap(Вypx, Вypy);
+            TrueSize = new Bitmap(width_px, height_px);
 
             pan1.Size = new Size(DrawingArea.Width, DrawingArea.Height);
             PictB.Size = TrueSize.Size;
             pan1.Left = PictB.Left + PictB.Width + 60;
-            brSize.Text = Вypx + " x " + Вypy;
+            brSize.Text = width_px + " x " + height_px;
             DrawNet(DrawingArea);
             countX = 0; countY = 0;
             byte mB, mask;
-            int idth_index = 3;
-            if (ColorFlg) idth_index += 4; //если есть номер цвета - добавляем поле с цветовой кодировкой
+            int data_start = 3;
+            if (ColorFlg) data_start += 4; //если есть номер цвета - добавляем поле с цветовой кодировкой
             brsh_Color = Color.Red;
 
-            for (f = startI + idth_index; f <= startI + Size_Of_Picture + idth_index-1; f++)
+            for (f = startI + data_start; f <= startI + Size_Of_Picture + data_start-1; f++)
             {
                 if (f>= arrPict.Length) return;
 
@@ -125,7 +125,7 @@ namespace LCD_Image_Converter
                     }
 
                     countX++;
-                    if (countX == Вypx) { countX = 0; countY++; }
+                    if (countX == width_px) { countX = 0; countY++; }
                     // i is a byte, so i-- at zero would wrap to 255 and the condition i >= 0 is
                     // always true. This break is the only thing that ends the inner loop.
                     if (i == 0) break;
@@ -143,27 +143,27 @@ namespace LCD_Image_Converter
         /// <param name="posY">- позиция У</param>
         private void DrawV_Big(int startI, int Size_Of_Picture, int posX, int posY)
         {
-            int Вypx, Вypy, countX, countY, f, rem, divd;
-            byte idth;
+            int width_px, height_px, countX, countY, f, rem, divd;
+            byte width_field;
             short colIndex = 0;
-            idth = (byte)arrPict.GetValue(startI+2);
+            width_field = (byte)arrPict.GetValue(startI+2);
             // In vertical layout the width field describes height. Uncompressed, each unit is one
             // byte-tall band of 8 pixels; compressed, it is the pixel height itself.
-            if (!IsCompressed) { Вypy = idth * 8; Вypx = Size_Of_Picture / idth; }
-            else { Вypy = idth; Вypx = (Size_Of_Picture * 8 / idth); }
+            if (!IsCompressed) { height_px = width_field * 8; width_px = Size_Of_Picture / width_field; }
+            else { height_px = width_field; width_px = (Size_Of_Picture * 8 / width_field); }
             // rem and divd split the height into full 8-pixel bands plus a remainder. Height 20
             // gives divd 2 and rem 4.
-            rem = Вypy % 8; divd = Вypy / 8;
+            rem = height_px % 8; divd = height_px / 8;
             
-            DrawingArea = new Bitmap(Вypx * Mass, Вypy * Mass);
+            DrawingArea = new Bitmap(width_px * Mass, height_px * Mass);
             DrawingArea.MakeTransparent(pan1.BackColor);
-            TrueSize = new Bitmap(Вypx, Вypy);
+            TrueSize = new Bitmap(width_px, height_px);
 
             pan1.Size = new Size(DrawingArea.Width, DrawingArea.Height);
             PictB.Size = TrueSize.Size;
             pan1.Left = PictB.Left + PictB.Width + 60;
-            // This is read back from the panel size divided by Mass, so it matches Вypx x Вypy
-            // only when Mass divides evenly into both.
+            // This is read back from the panel size divided by Mass, so it matches width_px x
+            // height_px only when Mass divides evenly into both.
             brSize.Text = (pan1.Width / Mass) + " x " + (pan1.Height / Mass);
             DrawNet(DrawingArea);            
             countX = 0; countY = 0;
@@ -171,11 +171,11 @@ namespace LCD_Image_Converter
             // CurrentLength is the row just below the current band. One byte fills one column of
             // up to 8 pixels from countY down to that row.
             int CurrentLength = 8;
-            int idth_index = 3;
-            if (ColorFlg) idth_index += 4; //если есть номер цвета - добавляем поле с цветовой кодировкой
+            int data_start = 3;
+            if (ColorFlg) data_start += 4; //если есть номер цвета - добавляем поле с цветовой кодировкой
             brsh_Color = Color.Red;
 
-            for (f = startI + idth_index; f <= startI + Size_Of_Picture + idth_index-1; f++)
+            for (f = startI + data_start; f <= startI + Size_Of_Picture + data_start-1; f++)
             {
                 if (f >= arrPict.Length) return;
 
@@ -192,7 +192,7 @@ namespace LCD_Image_Converter
                     countY++;
                     // When a column ends, the next byte starts at the top of the same band in the
                     // next column. In the last partial band the step back is rem rows, not 8.
-                    if (countY >= Вypy || countY == CurrentLength)
+                    if (countY >= height_px || countY == CurrentLength)
                     {
 
                         countX++;
@@ -200,7 +200,7 @@ namespace LCD_Image_Converter
                     }
                     // After the last column of a band, return to the left edge and move down 8
                     // rows to the next band.
-                    if (countX == Вypx) { countX = 0; countY += 8; CurrentLength += 8; }
+                    if (countX == width_px) { countX = 0; countY += 8; CurrentLength += 8; }
                 }
             }
         }
@@ -214,19 +214,20 @@ namespace LCD_Image_Converter
         /// <param name="posY">- позиция У</param>
         private void DrawV_Little(int startI, int Size_Of_Picture, int posX, int posY)
         {
-            int Вypx, Вypy, countX, countY, f;
-            byte idth;
+            int width_px, height_px, countX, countY, f;
+            byte width_field;
             sbyte colIndex = 7;
-            idth = (byte)arrPict.GetValue(startI+2);
-            // Vertical LSB: compressed uses the height field directly. Uncompressed gives Вypy = 8
-            // * idth and width = total bits / height; 32 bytes with idth 2 give a 16 x 16 picture.
-            if (IsCompressed) { Вypy = idth; Вypx = ((Size_Of_Picture * 8 - 1) / idth); }
-            else { Вypy = 8 * idth; Вypx = Size_Of_Picture * 8 / Вypy; }
+            width_field = (byte)arrPict.GetValue(startI+2);
+            // Vertical LSB: compressed uses the height field directly. Uncompressed gives height_px =
+            // 8 * width_field and width = total bits / height; 32 bytes with width_field 2 give a
+            // 16 x 16 picture.
+            if (IsCompressed) { height_px = width_field; width_px = ((Size_Of_Picture * 8 - 1) / width_field); }
+            else { height_px = 8 * width_field; width_px = Size_Of_Picture * 8 / height_px; }
 
-            DrawingArea = new Bitmap(Вypx * Mass, Вypy * Mass);
+            DrawingArea = new Bitmap(width_px * Mass, height_px * Mass);
             // Unlike the other three draw methods, this one does not make the panel back colour
             // transparent.
-            TrueSize = new Bitmap(Вypx, Вypy);
+            TrueSize = new Bitmap(width_px, height_px);
 
             pan1.Size = new Size(DrawingArea.Width, DrawingArea.Height);
             PictB.Size = TrueSize.Size;
@@ -235,11 +236,11 @@ namespace LCD_Image_Converter
             DrawNet(DrawingArea);
             countX = 0; countY = 0;
             byte mB, mask;
-            int idth_index = 3, CurrentLength = 7;
-            if (ColorFlg) idth_index += 4; //если есть номер цвета - добавляем поле с цветовой кодировкой
+            int data_start = 3, CurrentLength = 7;
+            if (ColorFlg) data_start += 4; //если есть номер цвета - добавляем поле с цветовой кодировкой
             brsh_Color = Color.Red;
 
-            for (f = startI + idth_index; f <= startI + Size_Of_Picture + idth_index-1; f++)
+            for (f = startI + data_start; f <= startI + Size_Of_Picture + data_start-1; f++)
             {
                 if (f >= arrPict.Length) return;
 
@@ -259,13 +260,13 @@ namespace LCD_Image_Converter
                     // CurrentLength starts at 7, so the test is countY > 7, which matches countY
                     // == 8 in DrawV_Big. The step back is always 8, since this method keeps no
                     // remainder for a partial last band.
-                    if (countY >= Вypy || countY > CurrentLength)
+                    if (countY >= height_px || countY > CurrentLength)
                     {
 
                         countX++;
                         countY -= 8;
                     }
-                    if (countX == Вypx) { countX = 0; countY += 8; CurrentLength += 8; }
+                    if (countX == width_px) { countX = 0; countY += 8; CurrentLength += 8; }
                 }
             }
         }
@@ -474,10 +475,10 @@ namespace LCD_Image_Converter
             // The offset saved is the index of the last byte already stored, one before this
             // picture's first byte. It is -1 when the list is empty.
             arrOffset.Add(arrDataBytes.Count - 1);
-            ushort idth;
-            ushort height;
+            ushort x;
+            ushort y;
             int curr_Argb, Color_Curr;
-            byte LSB_index_For_8bits = 0;//Для 8*Х тетрадей
+            byte bit_index = 0;//Для 8*Х тетрадей
 
             if (ColorFlg == true)
             {
@@ -493,11 +494,11 @@ namespace LCD_Image_Converter
             byte _Byte = 0;
             // A zero width or height makes height_pict - 1 equal to -1 as an int, so the loop body
             // never runs and the bytes stored are only the optional colour header.
-            for (height = 0; height <= height_pict - 1; height++)
+            for (y = 0; y <= height_pict - 1; y++)
             {
-                for (idth = 0; idth <= width_pict - 1; idth++)
+                for (x = 0; x <= width_pict - 1; x++)
                 {
-                    Color cur_clr = pict.GetPixel(idth, height);
+                    Color cur_clr = pict.GetPixel(x, y);
                     curr_Argb = cur_clr.ToArgb();
 
                     // A pixel is set when its signed ARGB value is at or below the threshold. That
@@ -511,12 +512,12 @@ namespace LCD_Image_Converter
                     // some colours darker to the eye can still land above the threshold.
                     if (curr_Argb <= Color_Curr)
                     {
-                        _Byte = (byte)(_Byte | (128 >> LSB_index_For_8bits));
+                        _Byte = (byte)(_Byte | (128 >> bit_index));
                     }
-                    LSB_index_For_8bits++;
-                    if (LSB_index_For_8bits == 8)
+                    bit_index++;
+                    if (bit_index == 8)
                     {
-                        LSB_index_For_8bits = 0;
+                        bit_index = 0;
                         arrDataBytes.Add(_Byte);//To Data bytes
                         _Byte = 0;
                     }
@@ -524,9 +525,9 @@ namespace LCD_Image_Converter
                 // Compressed pictures flush only once, after the last row. A 10 x 2 picture packs
                 // 20 bits into bytes of 8, 8 and then 4 bits padded with zeros. If the bits end
                 // exactly on a byte, an extra zero byte is still added.
-                if (height == height_pict - 1)
+                if (y == height_pict - 1)
                 {
-                    LSB_index_For_8bits = 0;
+                    bit_index = 0;
                     arrDataBytes.Add(_Byte);//To Data bytes
                     _Byte = 0;
                 }
@@ -539,13 +540,13 @@ namespace LCD_Image_Converter
         private void Fill_Horiz_Compressed_Little(Bitmap pict)
         {
             this.Cursor = Cursors.WaitCursor;
-            ushort idth_pict = (ushort)pict.Width;
+            ushort width_pict = (ushort)pict.Width;
             ushort height_pict = (ushort)pict.Height;
-            arrPict_Width.Add(idth_pict);
+            arrPict_Width.Add(width_pict);
             arrOffset.Add(arrDataBytes.Count - 1);
             ushort x, y;
             int curr_Argb, Color_Curr;
-            sbyte LSB_index_For_8bits = 7;
+            sbyte bit_index = 7;
 
             if (ColorFlg)
             {
@@ -557,7 +558,7 @@ namespace LCD_Image_Converter
             byte _Byte = 0;
             for (y = 0; y <= height_pict - 1; y++)
             {
-                for (x = 0; x <= idth_pict - 1; x++)
+                for (x = 0; x <= width_pict - 1; x++)
                 {
                     Color cur_clr = pict.GetPixel(x, y);
                     curr_Argb = cur_clr.ToArgb();
@@ -569,20 +570,20 @@ namespace LCD_Image_Converter
                     {
                         // The first pixel goes to bit 1 and the eighth to bit 128, the reverse of
                         // the MSB packers. This order is what DrawsH_Little reads back.
-                        _Byte = (byte)(_Byte | (128 >> LSB_index_For_8bits));// без затирания предыдущих битов используем | 
+                        _Byte = (byte)(_Byte | (128 >> bit_index));// без затирания предыдущих битов используем | 
 
                     }
-                    LSB_index_For_8bits--;
-                    if (LSB_index_For_8bits == -1)
+                    bit_index--;
+                    if (bit_index == -1)
                     {
-                        LSB_index_For_8bits = 7;
+                        bit_index = 7;
                         arrDataBytes.Add(_Byte);//To Data bytes
                         _Byte = 0;
                     }
                 }
                 if (y == height_pict - 1)
                 {
-                    LSB_index_For_8bits = 7;
+                    bit_index = 7;
                     arrDataBytes.Add(_Byte);//To Data bytes
                     _Byte = 0;
                 }
@@ -604,10 +605,10 @@ namespace LCD_Image_Converter
             else Bytes_R = (ushort)(width_pict / 8);
             arrPict_Width.Add(Bytes_R);
             arrOffset.Add((arrDataBytes.Count - 1));
-            ushort idth;
-            ushort height;
+            ushort x;
+            ushort y;
             int curr_Argb, Color_Curr;
-            byte LSB_index_For_8bits = 0;
+            byte bit_index = 0;
 
 
             if (ColorFlg == true)//Color == True
@@ -621,31 +622,31 @@ namespace LCD_Image_Converter
 
             }
             byte _Byte = 0;
-            for (height = 0; height <= height_pict - 1; height++)
+            for (y = 0; y <= height_pict - 1; y++)
             {
-                for (idth = 0; idth <= width_pict - 1; idth++)
+                for (x = 0; x <= width_pict - 1; x++)
                 {
-                    Color cur_clr = pict.GetPixel(idth, height);
+                    Color cur_clr = pict.GetPixel(x, y);
                     curr_Argb = cur_clr.ToArgb();
                     if (GetColor_ != 0) Color_Curr = GetColor_;
                     else Color_Curr = Color.LightGray.ToArgb();
                     if (curr_Argb <= Color_Curr)
                     {
-                        _Byte = (byte)(_Byte | (128 >> LSB_index_For_8bits));
+                        _Byte = (byte)(_Byte | (128 >> bit_index));
                     }
-                    LSB_index_For_8bits++;
-                    if (LSB_index_For_8bits == 8)
+                    bit_index++;
+                    if (bit_index == 8)
                     {
-                        LSB_index_For_8bits = 0;
+                        bit_index = 0;
                         arrDataBytes.Add(_Byte);
                         _Byte = 0;
                     }
                 }
                 // Each row is padded to a byte boundary, so every row starts on a fresh byte. Rows
                 // whose width is a multiple of 8 need no flush.
-                if (LSB_index_For_8bits != 0)
+                if (bit_index != 0)
                 {
-                    LSB_index_For_8bits = 0;
+                    bit_index = 0;
                     arrDataBytes.Add(_Byte);//To Data bytes
                     _Byte = 0;
                 }
@@ -664,10 +665,10 @@ namespace LCD_Image_Converter
             else Bytes_R = (ushort)(width_pict / 8);
             arrPict_Width.Add(Bytes_R);
             arrOffset.Add((arrDataBytes.Count - 1));
-            ushort idth;
-            ushort height;
+            ushort x;
+            ushort y;
             int curr_Argb, Color_Curr;
-            sbyte LSB_index_For_8bits = 7;
+            sbyte bit_index = 7;
 
 
             if (ColorFlg == true)//Color == True
@@ -678,31 +679,31 @@ namespace LCD_Image_Converter
                 arrDataBytes.Add(byte.Parse(tColor_f.Text.Substring(2, 2), System.Globalization.NumberStyles.HexNumber));
             }
             byte _Byte = 0;
-            for (height = 0; height <= height_pict - 1; height++)
+            for (y = 0; y <= height_pict - 1; y++)
             {
-                for (idth = 0; idth <= width_pict - 1; idth++)
+                for (x = 0; x <= width_pict - 1; x++)
                 {
-                    Color cur_clr = pict.GetPixel(idth, height);
+                    Color cur_clr = pict.GetPixel(x, y);
                     curr_Argb = cur_clr.ToArgb();
                     if (GetColor_ != 0) Color_Curr = GetColor_;
                     else Color_Curr = Color.LightGray.ToArgb();
                     if (curr_Argb <= Color_Curr)
                     {
-                        _Byte = (byte)(_Byte | (128 >> LSB_index_For_8bits));
+                        _Byte = (byte)(_Byte | (128 >> bit_index));
                     }
-                    LSB_index_For_8bits--;
-                    if (LSB_index_For_8bits == -1)
+                    bit_index--;
+                    if (bit_index == -1)
                     {
-                        LSB_index_For_8bits = 7;
+                        bit_index = 7;
                         arrDataBytes.Add(_Byte);//To Data bytes
                         _Byte = 0;
                     }
                 }
                 // Same row padding as the MSB version, but an empty byte here is one whose index
                 // is back at 7.
-                if (LSB_index_For_8bits != 7)
+                if (bit_index != 7)
                 {
-                    LSB_index_For_8bits = 7;
+                    bit_index = 7;
                     arrDataBytes.Add(_Byte);//To Data bytes
                     _Byte = 0;
                 }
