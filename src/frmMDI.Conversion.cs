@@ -164,17 +164,17 @@ public partial class frmMDI : Form{
 		// Only the second result goes into Font_Convert and is converted, and its index matches
 		// the panel index.
 		Bitmap_Font_Draw(wrt,i+32);
-		Panel pictB=new Panel();
-		pictB.Name="Panel"+i.ToString();
-		pictB.Size=new Size((int)text_Size.Width,(int)text_Size.Height);
-		pictB.TabIndex=0;
-		pictB.TabStop=false;
-		pictB.BackgroundImage=(Image)Bmp_new;
-		pictB.BorderStyle=BorderStyle.FixedSingle;
-		pictB.MouseClick+=new MouseEventHandler(PictBox_Click);
-		pictB.BackColor=	Color.LightGray;
-		tt1.SetToolTip(pictB,"0x"+(i+32).ToString("X2"));
-		flowLayoutPanel1.Controls.Add(pictB);
+		Panel glyphPanel=new Panel();
+		glyphPanel.Name="Panel"+i.ToString();
+		glyphPanel.Size=new Size((int)text_Size.Width,(int)text_Size.Height);
+		glyphPanel.TabIndex=0;
+		glyphPanel.TabStop=false;
+		glyphPanel.BackgroundImage=(Image)Bmp_new;
+		glyphPanel.BorderStyle=BorderStyle.FixedSingle;
+		glyphPanel.MouseClick+=new MouseEventHandler(glyphPanel_Click);
+		glyphPanel.BackColor=	Color.LightGray;
+		tt1.SetToolTip(glyphPanel,"0x"+(i+32).ToString("X2"));
+		flowLayoutPanel1.Controls.Add(glyphPanel);
 		Grph.Dispose();
 	 }//forend		
 	
@@ -190,11 +190,11 @@ public partial class frmMDI : Form{
 		flowLayoutPanel1.Controls[0].Left,
 		flowLayoutPanel1.Controls[0].Top,
 		0);
-	flowLayoutPanel1.Focus();PictBox_Click(flowLayoutPanel1.Controls[0],me);
+	flowLayoutPanel1.Focus();glyphPanel_Click(flowLayoutPanel1.Controls[0],me);
 	flowLayoutPanel1.Controls[0].Select();
 	}catch(ArgumentException){MessageBox.Show("Choose True Type Font!");}
 	}
-	private void PictBox_Click(object sender, EventArgs e) {
+	private void glyphPanel_Click(object sender, EventArgs e) {
 		Panel pp=(Panel)sender;
 		int index_o=flowLayoutPanel1.Controls.IndexOfKey(pp.Name);
 			foreach(Control pan in flowLayoutPanel1.Controls)pan.BackColor=Color.LightGray;
@@ -512,7 +512,7 @@ private void viewCodeToolStripMenuItem_Click(object sender, EventArgs e) {
 }
 
 private void btnNew_Click(object sender, EventArgs e) {
-	PenWidthsDlg();
+	NewCanvasDlg();
 }
 
 private void openToolStripMenuItem_Click(object sender, EventArgs e) {
@@ -529,7 +529,7 @@ private void importProportionallyToolStripMenuItem_Click(object sender, EventArg
 		brsh_Color=Color.Red;Import_Proportional();
 }
 
-private void menuItem1_Click(object sender, EventArgs e) {
+private void numScale_Scroll(object sender, EventArgs e) {
 // Scales below 5 are rejected and leave Mass unchanged.
 if(numScale.Value<5)return;
 Mass=(byte)numScale.Value;	

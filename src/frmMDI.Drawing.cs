@@ -109,7 +109,7 @@ namespace LCD_Image_Converter
 		/// radio buttons. On OK it resizes the preview and the magnified panel, then rebuilds the
 		/// drawing area.
 		/// </summary>
-		private void PenWidthsDlg()
+		private void NewCanvasDlg()
 		{
 			Form dlgFont = new Form();	  
 			dlgFont.AutoScaleBaseSize = new System.Drawing.Size(5, 13);			
@@ -348,14 +348,14 @@ namespace LCD_Image_Converter
 				
 				
 				// The first call creates the drawing area; later calls go through
-				// InitializeDrawingArea_ to rebuild it.
+				// ResizeDrawingArea to rebuild it.
 				if(DrawingArea==null | TrueSize==null)
 				{
 					InitializeDrawingArea();
 				}
 				else
 				{
-					InitializeDrawingArea_();
+					ResizeDrawingArea();
 				}			
 			}
 			dlgFont.Close();
@@ -502,7 +502,7 @@ namespace LCD_Image_Converter
 			{
 				if(btnCyrc.Pushed)
 				{
-					DrawCyrcle(x,y, e.Button);
+					DrawCircle(x,y, e.Button);
 				}
 				if(btnL.Pushed)
 				{
@@ -510,7 +510,7 @@ namespace LCD_Image_Converter
 				}
 				if(btnCyrc_f.Pushed)
 				{
-					FillCyrcle(x,y, e.Button);
+					FillCircle(x,y, e.Button);
 				}
 				if(btnRect_f.Pushed)
 				{
@@ -777,7 +777,7 @@ namespace LCD_Image_Converter
 		/// The shape tools draw directly into TrueSize, then redraw the full view with FillPixels.
 		/// The ellipse box includes both corner pixels, hence the +1.
 		/// </summary>
-		void FillCyrcle(int x, int y, MouseButtons bt)
+		void FillCircle(int x, int y, MouseButtons bt)
 		{
 			Brush b;			
 			if(bt==MouseButtons.Left)
@@ -909,7 +909,7 @@ namespace LCD_Image_Converter
 				this.Invalidate();          
 			}	
 		}
-		void DrawCyrcle(int x, int y, MouseButtons bt)
+		void DrawCircle(int x, int y, MouseButtons bt)
 		{
 			int PW=(int)PenWdth.Value;
 			Pen p;

@@ -81,7 +81,7 @@ namespace LCD_Image_Converter
 
 			case 9: //Вращение
 					picClip.Visible = false;
-					RotationDlg();
+					Rotate90();
 					grpTxt.Hide();
 					btnDraw.Pushed = true;
 					break;
@@ -170,7 +170,7 @@ namespace LCD_Image_Converter
 			saveDlg.Dispose();
 		}
 
-		private void menuItem4_Click(object sender, System.EventArgs e)
+		private void menuExit_Click(object sender, System.EventArgs e)
 		{
 			Application.Exit();
 		}
@@ -429,7 +429,7 @@ namespace LCD_Image_Converter
 		}
 
 		//Очистить - Clear - очистим все
-		private void menuItem9_Click(object sender, System.EventArgs e)
+		private void menuClear_Click(object sender, System.EventArgs e)
 		{
 			DrawingArea.Dispose();
 			TrueSize.Dispose();
@@ -446,7 +446,7 @@ namespace LCD_Image_Converter
 			PictB.Invalidate();
 		}
 
-		private void menuItem10_Click(object sender, System.EventArgs e)
+		private void menuPaste_Click(object sender, System.EventArgs e)
 		{
 			int Buts = toolBar1.Buttons.Count;
 
@@ -716,7 +716,7 @@ namespace LCD_Image_Converter
 			groupBox5.Top = Bar1.Top-89;
 		}
 
-		private void InitializeDrawingArea_()
+		private void ResizeDrawingArea()
 		{
 			// A copy of the old picture is taken before TrueSize is replaced, since it is the
 			// source for the anchored redraw below.
@@ -817,7 +817,7 @@ namespace LCD_Image_Converter
 			lblLine.Image = imageList2.Images[0];
 		}
 
-		private void frmGraphics_Paint(object sender, PaintEventArgs e)
+		private void frmMDI_Paint(object sender, PaintEventArgs e)
 		{
 			
 			Graphics G2;
@@ -872,14 +872,14 @@ namespace LCD_Image_Converter
 		{
 		}
 		#region - Events -
-		private void frmGraphics_Closed(object sender, System.EventArgs e)
+		private void frmMDI_FormClosed(object sender, System.EventArgs e)
 		{
 			//Очистим память
 			DrawingArea.Dispose();
 			TrueSize.Dispose();
 		}
 
-		private void frmGraphics_KeyPress(object sender, KeyPressEventArgs e)
+		private void frmMDI_KeyPress(object sender, KeyPressEventArgs e)
 		{
 			// The 'd' key pushes the first toolbar button.
 			if(e.KeyChar.Equals('d'))
@@ -900,7 +900,7 @@ namespace LCD_Image_Converter
 			 pan1_OnMouseDown(sender, new MouseEventArgs(MouseButtons.Left, 1, picClip.Left-pan1.Left, picClip.Top-pan1.Top, 0));
 		}
 
-		#region - Flip and RotationDlg -
+		#region - Flip and Rotate90 -
 		/// <summary>
 		/// Отражает изображения спейса - выполняет для true size
 		/// </summary>
@@ -980,7 +980,7 @@ namespace LCD_Image_Converter
 			this.Invalidate();
 		}
 		
-		private void RotationDlg()
+		private void Rotate90()
 		{
 			
 			TrueSize.RotateFlip(RotateFlipType.Rotate90FlipNone);
@@ -1021,7 +1021,7 @@ namespace LCD_Image_Converter
 
 
 
-		#endregion //Flip and RotationDlg
+		#endregion //Flip and Rotate90
 		#endregion	//Events !!
 		private void vScrollBar1_Scroll(object sender, ScrollEventArgs e)
 		{
