@@ -348,13 +348,13 @@ namespace LCD_Image_Converter
         /// <summary>
         /// Filling from picture
         /// </summary>
-        private void FillR_Font(int x1, int y1, MouseButtons Butt, Bitmap TrueBmp)
+        private void FillR_Font(int x1, int y1, MouseButtons button, Bitmap TrueBmp)
         {
 
             // Only pixels inside TrueBmp are painted, so clicks past its edge are ignored.
             if (x1 >= TrueBmp.Width || y1 >= TrueBmp.Height) return;
             Graphics _g = Graphics.FromImage(ClipScale);
-            if (Butt == MouseButtons.Left)
+            if (button == MouseButtons.Left)
             {
                 using (SolidBrush cell = new SolidBrush(brsh_Color)) _g.FillRectangle(cell, x1 * Mass,
                    y1 * Mass, Mass, Mass);
@@ -363,7 +363,7 @@ namespace LCD_Image_Converter
 
                 TrueBmp.SetPixel(x1, y1, Color.Red);
             }
-            if (Butt == MouseButtons.Right)
+            if (button == MouseButtons.Right)
             {
                 if (x1 > TrueBmp.Width || y1 > TrueBmp.Height) return;
 
@@ -502,10 +502,10 @@ namespace LCD_Image_Converter
                     curr_Argb = cur_clr.ToArgb();
 
                     // A pixel is set when its signed ARGB value is at or below the threshold. That
-                    // value is GetColor_ if one was picked, otherwise light gray; opaque colours
+                    // value is threshold_Argb if one was picked, otherwise light gray; opaque colours
                     // are negative, so darker values compare lower.
-                    if (GetColor_ != 0)
-                        Color_Curr = GetColor_;
+                    if (threshold_Argb != 0)
+                        Color_Curr = threshold_Argb;
                     else
                         Color_Curr = Color.LightGray.ToArgb();
                     // ARGB is compared as a signed int across all channels, not as brightness, so
@@ -563,7 +563,7 @@ namespace LCD_Image_Converter
                     Color cur_clr = pict.GetPixel(x, y);
                     curr_Argb = cur_clr.ToArgb();
 
-                    if (GetColor_ != 0) Color_Curr = GetColor_;
+                    if (threshold_Argb != 0) Color_Curr = threshold_Argb;
                     else Color_Curr = Color.LightGray.ToArgb();
 
                     if (curr_Argb <= Color_Curr)
@@ -628,7 +628,7 @@ namespace LCD_Image_Converter
                 {
                     Color cur_clr = pict.GetPixel(x, y);
                     curr_Argb = cur_clr.ToArgb();
-                    if (GetColor_ != 0) Color_Curr = GetColor_;
+                    if (threshold_Argb != 0) Color_Curr = threshold_Argb;
                     else Color_Curr = Color.LightGray.ToArgb();
                     if (curr_Argb <= Color_Curr)
                     {
@@ -685,7 +685,7 @@ namespace LCD_Image_Converter
                 {
                     Color cur_clr = pict.GetPixel(x, y);
                     curr_Argb = cur_clr.ToArgb();
-                    if (GetColor_ != 0) Color_Curr = GetColor_;
+                    if (threshold_Argb != 0) Color_Curr = threshold_Argb;
                     else Color_Curr = Color.LightGray.ToArgb();
                     if (curr_Argb <= Color_Curr)
                     {

@@ -234,8 +234,8 @@ public partial class frmMDI : Form{
 		Bitmap SourceBmp=new Bitmap(BMP);
 		Size SourceSize=new Size(BMP.Size.Width,BMP.Size.Height);
 		Graphics Grph;
-		int top_bottom=-1;
-		int top_left=-1;
+		int first_row=-1;
+		int last_row=-1;
 		int bmpWidth,bmpHeight;
 		for(int y=0;y<SourceSize.Height;y++){
 			for(int x=0;x<SourceSize.Width;x++){				
@@ -243,23 +243,23 @@ public partial class frmMDI : Form{
 				// ToArgb of 0 is fully transparent black, which is the untouched background of a
 				// new 32bpp bitmap. This finds the first row that holds any drawn pixel.
 				if(c.ToArgb()!=0){
-					top_bottom=y;break;}
+					first_row=y;break;}
 			}//end_x
-			if(top_bottom>=0)break;
+			if(first_row>=0)break;
 		}//end_y		
 	    for(int y=SourceSize.Height-1;y>-1;y--){
 		for(int x=0;x<SourceSize.Width;x++){
 			Color source = BMP.GetPixel(x,    y);
 			if (source.ToArgb()!=0) {
-		top_left=y;
+		last_row=y;
 		break;} 
 		}
-		if(top_left>=0)break;}
-		// The bottom crop keeps rows 0 to top_left. A glyph with no drawn pixels leaves both
+		if(last_row>=0)break;}
+		// The bottom crop keeps rows 0 to last_row. A glyph with no drawn pixels leaves both
 		// indices at -1 and stays uncropped.
-		if(top_left>0){
+		if(last_row>0){
 		SourceSize.Width=BMP.Width;
-		SourceSize.Height=top_left+1;
+		SourceSize.Height=last_row+1;
 		BMP=new Bitmap(SourceSize.Width,SourceSize.Height);
 		Grph=Graphics.FromImage(BMP);
 			bmpWidth=SourceBmp.Width;
@@ -270,9 +270,9 @@ public partial class frmMDI : Form{
 		Grph.Dispose(); }//cut bottom--------
 		//--------------------cut top  --------------------------
 		SourceBmp=new Bitmap(BMP);
-		if(top_bottom>0){
+		if(first_row>0){
 		SourceSize.Width=BMP.Width;
-		SourceSize.Height=BMP.Height-top_bottom;
+		SourceSize.Height=BMP.Height-first_row;
 		BMP=new Bitmap(SourceSize.Width,SourceSize.Height);
 		Grph=Graphics.FromImage(BMP);
 			bmpWidth=SourceBmp.Width;
@@ -280,7 +280,7 @@ public partial class frmMDI : Form{
 			int wdth=BMP.Width;
 			int hght=BMP.Height;
 			// The source rectangle is aligned to the bottom edge, so the kept rows start at
-			// top_bottom.
+			// first_row.
 			Grph.DrawImage(SourceBmp,0,0,new Rectangle(new Point(bmpWidth-wdth,bmpHeight-hght),new Size(wdth,hght)),GraphicsUnit.Pixel);		
 		Grph.Dispose();}	
 		Invalidate();

@@ -32,27 +32,27 @@ namespace LCD_Image_Converter
 
             string str = "";
 
-            GetCLRS = DrawA.GetPixel(e.X, e.Y);
+            picked_Color = DrawA.GetPixel(e.X, e.Y);
             DrawA.Dispose();
 
-            int RRR, GGG, BBB, sum;
+            int red, green, blue, sum;
 
-            RRR = int.Parse(GetCLRS.R.ToString());
-            GGG = int.Parse(GetCLRS.G.ToString());
-            BBB = int.Parse(GetCLRS.B.ToString());
+            red = int.Parse(picked_Color.R.ToString());
+            green = int.Parse(picked_Color.G.ToString());
+            blue = int.Parse(picked_Color.B.ToString());
 
             // Packs the colour into 16-bit RGB565: 5 bits red, 6 bits green, 5 bits blue. Red
             // keeps its top 5 bits, green its top 6 and blue its top 5, so the low bits are
             // dropped.
-            RRR = RRR >> 3;
-            GGG = GGG >> 2;
-            BBB = BBB >> 3;
+            red = red >> 3;
+            green = green >> 2;
+            blue = blue >> 3;
 
             // Red goes to bits 11-15 and green to bits 5-10; blue stays in bits 0-4. For example,
             // R=255, G=128, B=64 gives 31<<11 + 32<<5 + 8 = 0xFC08.
-            RRR = RRR << 11;
-            GGG = GGG << 5;
-            sum = RRR + GGG + BBB;
+            red = red << 11;
+            green = green << 5;
+            sum = red + green + blue;
 
             // "X4" always gives four hex digits, because the largest possible sum is 0xFFFF.
             str = sum.ToString("X4");
@@ -111,99 +111,99 @@ namespace LCD_Image_Converter
 		/// </summary>
 		private void NewCanvasDlg()
 		{
-			Form dlgFont = new Form();	  
-			dlgFont.AutoScaleBaseSize = new System.Drawing.Size(5, 13);			
-			dlgFont.Text = "New";
-			dlgFont.ClientSize = new System.Drawing.Size(352, 235);		
-			RadioButton Ob = new RadioButton();
-			RadioButton Ob1 = new RadioButton();
-			RadioButton Ob2 = new RadioButton();
-			RadioButton Ob3 = new RadioButton();
-			RadioButton Ob4 = new RadioButton();
-			RadioButton Ob5 = new RadioButton();
-			RadioButton Ob6 = new RadioButton();
-			RadioButton Ob7 = new RadioButton();
-			RadioButton Ob8 = new RadioButton();
+			Form dlgNew = new Form();	  
+			dlgNew.AutoScaleBaseSize = new System.Drawing.Size(5, 13);			
+			dlgNew.Text = "New";
+			dlgNew.ClientSize = new System.Drawing.Size(352, 235);		
+			RadioButton anchor1 = new RadioButton();
+			RadioButton anchor2 = new RadioButton();
+			RadioButton anchor3 = new RadioButton();
+			RadioButton anchor4 = new RadioButton();
+			RadioButton anchor5 = new RadioButton();
+			RadioButton anchor6 = new RadioButton();
+			RadioButton anchor7 = new RadioButton();
+			RadioButton anchor8 = new RadioButton();
+			RadioButton anchor9 = new RadioButton();
 			
-			Ob.AutoSize = true;
-			Ob.Location = new System.Drawing.Point(21, 116);
-			Ob.Name = "radioButton1";
-			Ob.Size = new System.Drawing.Size(14, 13);
-			Ob.TabIndex = 0;
-			Ob.TabStop = true;
-			Ob.UseVisualStyleBackColor = true;
-			
-			
-			Ob1.AutoSize = true;
-			Ob1.Location = new System.Drawing.Point(54, 116);
-			Ob1.Name = "radioButton2";
-			Ob1.Size = new System.Drawing.Size(14, 13);
-			Ob1.TabIndex = 1;
-			Ob1.TabStop = true;
-			Ob1.UseVisualStyleBackColor = true;
+			anchor1.AutoSize = true;
+			anchor1.Location = new System.Drawing.Point(21, 116);
+			anchor1.Name = "radioButton1";
+			anchor1.Size = new System.Drawing.Size(14, 13);
+			anchor1.TabIndex = 0;
+			anchor1.TabStop = true;
+			anchor1.UseVisualStyleBackColor = true;
 			
 			
-			Ob2.AutoSize = true;
-			Ob2.Location = new System.Drawing.Point(87, 116);
-			Ob2.Name = "radioButton3";
-			Ob2.Size = new System.Drawing.Size(14, 13);
-			Ob2.TabIndex = 2;
-			Ob2.TabStop = true;
-			Ob2.UseVisualStyleBackColor = true;
+			anchor2.AutoSize = true;
+			anchor2.Location = new System.Drawing.Point(54, 116);
+			anchor2.Name = "radioButton2";
+			anchor2.Size = new System.Drawing.Size(14, 13);
+			anchor2.TabIndex = 1;
+			anchor2.TabStop = true;
+			anchor2.UseVisualStyleBackColor = true;
 			
 			
-			Ob3.AutoSize = true;
-			Ob3.Location = new System.Drawing.Point(21, 148);
-			Ob3.Name = "radioButton4";
-			Ob3.Size = new System.Drawing.Size(14, 13);
-			Ob3.TabIndex = 3;
-			Ob3.TabStop = true;
-			Ob3.UseVisualStyleBackColor = true;
+			anchor3.AutoSize = true;
+			anchor3.Location = new System.Drawing.Point(87, 116);
+			anchor3.Name = "radioButton3";
+			anchor3.Size = new System.Drawing.Size(14, 13);
+			anchor3.TabIndex = 2;
+			anchor3.TabStop = true;
+			anchor3.UseVisualStyleBackColor = true;
 			
 			
-			Ob4.AutoSize = true;
-			Ob4.Location = new System.Drawing.Point(54, 148);
-			Ob4.Name = "radioButton5";
-			Ob4.Size = new System.Drawing.Size(14, 13);
-			Ob4.TabIndex = 4;
-			Ob4.TabStop = true;
-			Ob4.UseVisualStyleBackColor = true;
+			anchor4.AutoSize = true;
+			anchor4.Location = new System.Drawing.Point(21, 148);
+			anchor4.Name = "radioButton4";
+			anchor4.Size = new System.Drawing.Size(14, 13);
+			anchor4.TabIndex = 3;
+			anchor4.TabStop = true;
+			anchor4.UseVisualStyleBackColor = true;
 			
 			
-			Ob5.AutoSize = true;
-			Ob5.Location = new System.Drawing.Point(87, 148);
-			Ob5.Name = "radioButton6";
-			Ob5.Size = new System.Drawing.Size(14, 13);
-			Ob5.TabIndex = 5;
-			Ob5.TabStop = true;
-			Ob5.UseVisualStyleBackColor = true;
+			anchor5.AutoSize = true;
+			anchor5.Location = new System.Drawing.Point(54, 148);
+			anchor5.Name = "radioButton5";
+			anchor5.Size = new System.Drawing.Size(14, 13);
+			anchor5.TabIndex = 4;
+			anchor5.TabStop = true;
+			anchor5.UseVisualStyleBackColor = true;
 			
 			
-			Ob6.AutoSize = true;
-			Ob6.Location = new System.Drawing.Point(21, 180);
-			Ob6.Name = "radioButton7";
-			Ob6.Size = new System.Drawing.Size(14, 13);
-			Ob6.TabIndex = 6;
-			Ob6.TabStop = true;
-			Ob6.UseVisualStyleBackColor = true;
+			anchor6.AutoSize = true;
+			anchor6.Location = new System.Drawing.Point(87, 148);
+			anchor6.Name = "radioButton6";
+			anchor6.Size = new System.Drawing.Size(14, 13);
+			anchor6.TabIndex = 5;
+			anchor6.TabStop = true;
+			anchor6.UseVisualStyleBackColor = true;
 			
 			
-			Ob7.AutoSize = true;
-			Ob7.Location = new System.Drawing.Point(54, 180);
-			Ob7.Name = "radioButton8";
-			Ob7.Size = new System.Drawing.Size(14, 13);
-			Ob7.TabIndex = 7;
-			Ob7.TabStop = true;
-			Ob7.UseVisualStyleBackColor = true;
+			anchor7.AutoSize = true;
+			anchor7.Location = new System.Drawing.Point(21, 180);
+			anchor7.Name = "radioButton7";
+			anchor7.Size = new System.Drawing.Size(14, 13);
+			anchor7.TabIndex = 6;
+			anchor7.TabStop = true;
+			anchor7.UseVisualStyleBackColor = true;
 			
 			
-			Ob8.AutoSize = true;
-			Ob8.Location = new System.Drawing.Point(87, 180);
-			Ob8.Name = "radioButton9";
-			Ob8.Size = new System.Drawing.Size(14, 13);
-			Ob8.TabIndex = 8;
-			Ob8.TabStop = true;
-			Ob8.UseVisualStyleBackColor = true;
+			anchor8.AutoSize = true;
+			anchor8.Location = new System.Drawing.Point(54, 180);
+			anchor8.Name = "radioButton8";
+			anchor8.Size = new System.Drawing.Size(14, 13);
+			anchor8.TabIndex = 7;
+			anchor8.TabStop = true;
+			anchor8.UseVisualStyleBackColor = true;
+			
+			
+			anchor9.AutoSize = true;
+			anchor9.Location = new System.Drawing.Point(87, 180);
+			anchor9.Name = "radioButton9";
+			anchor9.Size = new System.Drawing.Size(14, 13);
+			anchor9.TabIndex = 8;
+			anchor9.TabStop = true;
+			anchor9.UseVisualStyleBackColor = true;
 
 
 			Button buttonOk = new Button();
@@ -248,30 +248,30 @@ namespace LCD_Image_Converter
 
 
 
-			dlgFont.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
-			dlgFont.MaximizeBox = false;
-			dlgFont.MinimizeBox = false;
+			dlgNew.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+			dlgNew.MaximizeBox = false;
+			dlgNew.MinimizeBox = false;
 			
-			dlgFont.AcceptButton = buttonOk;
-			dlgFont.CancelButton = buttonCancel;
-			dlgFont.StartPosition = FormStartPosition.CenterScreen;
-			dlgFont.Controls.Add(buttonOk);
-			dlgFont.Controls.Add(buttonCancel);
-			dlgFont.Controls.Add(Lb1);
-			dlgFont.Controls.Add(Lb2);
-			dlgFont.Controls.Add(TbWidth);
-			dlgFont.Controls.Add(TbHeight);
-			dlgFont.Controls.Add(Ob8);
-			dlgFont.Controls.Add(Ob7);
-			dlgFont.Controls.Add(Ob6);
-			dlgFont.Controls.Add(Ob5);
-			dlgFont.Controls.Add(Ob4);
-			dlgFont.Controls.Add(Ob3);
-			dlgFont.Controls.Add(Ob2);
-			dlgFont.Controls.Add(Ob1);
-			dlgFont.Controls.Add(Ob);
+			dlgNew.AcceptButton = buttonOk;
+			dlgNew.CancelButton = buttonCancel;
+			dlgNew.StartPosition = FormStartPosition.CenterScreen;
+			dlgNew.Controls.Add(buttonOk);
+			dlgNew.Controls.Add(buttonCancel);
+			dlgNew.Controls.Add(Lb1);
+			dlgNew.Controls.Add(Lb2);
+			dlgNew.Controls.Add(TbWidth);
+			dlgNew.Controls.Add(TbHeight);
+			dlgNew.Controls.Add(anchor9);
+			dlgNew.Controls.Add(anchor8);
+			dlgNew.Controls.Add(anchor7);
+			dlgNew.Controls.Add(anchor6);
+			dlgNew.Controls.Add(anchor5);
+			dlgNew.Controls.Add(anchor4);
+			dlgNew.Controls.Add(anchor3);
+			dlgNew.Controls.Add(anchor2);
+			dlgNew.Controls.Add(anchor1);
 
-			DialogResult result = dlgFont.ShowDialog();
+			DialogResult result = dlgNew.ShowDialog();
 			// Only whole sizes from 1 up are taken; empty, negative or non-numeric text leaves the
 			// canvas as it is.
 			UInt32 newWidth, newHeight;
@@ -308,39 +308,39 @@ namespace LCD_Image_Converter
 
 				// The checks run in order, so opt_Size takes the value of the last checked button.
 				// If none is checked, opt_Size keeps its previous value.
-				if (Ob.Checked) 
+				if (anchor1.Checked) 
 				{
 					opt_Size=1;
 				}
-				if (Ob1.Checked) 
+				if (anchor2.Checked) 
 				{
 					opt_Size=2;
 				}
-				if (Ob2.Checked) 
+				if (anchor3.Checked) 
 				{
 					opt_Size=3;
 				}
-				if (Ob3.Checked) 
+				if (anchor4.Checked) 
 				{
 					opt_Size=4;
 				}
-				if (Ob4.Checked) 
+				if (anchor5.Checked) 
 				{
 					opt_Size=5;
 				}
-				if (Ob5.Checked) 
+				if (anchor6.Checked) 
 				{
 					opt_Size=6;
 				}
-				if (Ob6.Checked) 
+				if (anchor7.Checked) 
 				{
 					opt_Size=7;
 				}
-				if (Ob7.Checked) 
+				if (anchor8.Checked) 
 				{
 					opt_Size=8;	
 				}
-				if (Ob8.Checked) 
+				if (anchor9.Checked) 
 				{
 					opt_Size=9;
 				}
@@ -358,8 +358,8 @@ namespace LCD_Image_Converter
 					ResizeDrawingArea();
 				}			
 			}
-			dlgFont.Close();
-			dlgFont.Dispose();			
+			dlgNew.Close();
+			dlgNew.Dispose();			
 		}
 
 		/// <summary>
@@ -606,10 +606,10 @@ namespace LCD_Image_Converter
 
 		void GetColor(int x, int y)
 		{	
-			Color GetCLRS = TrueSize.GetPixel(x,y);		
+			Color clr = TrueSize.GetPixel(x,y);		
 		
-			brsh_Color=GetCLRS;
-			statBrush.Text="Brush Color: "+GetCLRS.R.ToString()+", "+GetCLRS.G.ToString()+", "+GetCLRS.B.ToString();
+			brsh_Color=clr;
+			statBrush.Text="Brush Color: "+clr.R.ToString()+", "+clr.G.ToString()+", "+clr.B.ToString();
 		}
 		/// <summary>
 		/// Paints one magnified cell with a black grid outline into the given bitmap. It does not
@@ -638,21 +638,21 @@ namespace LCD_Image_Converter
 			{
 				for(y=0; y<TrueSize.Height; y++)
 				{
-					Color GetCLRS=TrueSize.GetPixel(x,y);
+					Color clr=TrueSize.GetPixel(x,y);
 					// This is White taken through its ARGB value, not the named colour. Color
 					// equality compares names too, so a value read back with GetPixel can match
 					// it.
 					Color filt1=System.Drawing.Color.FromArgb(System.Drawing.Color.White.ToArgb());
 					Color filt2=System.Drawing.Color.FromArgb(0,0,0,0);
 					
-					if(GetCLRS==filt1|GetCLRS==filt2)
+					if(clr==filt1|clr==filt2)
 					{
-						GetCLRS=pan1.BackColor;
+						clr=pan1.BackColor;
 					}
 
 
 					
-					using(SolidBrush cell=new SolidBrush(GetCLRS)) g.FillRectangle(cell, x*Mass, y*Mass , Mass, Mass);
+					using(SolidBrush cell=new SolidBrush(clr)) g.FillRectangle(cell, x*Mass, y*Mass , Mass, Mass);
 					g.DrawRectangle(Pens.Black, x*Mass, y*Mass , Mass, Mass);
 					
 				}
@@ -676,22 +676,22 @@ namespace LCD_Image_Converter
 			{
 				for(y=0; y<TrueSize.Height; y++)
 				{
-					Color GetCLRS=TrueSize.GetPixel(x,y);
+					Color clr=TrueSize.GetPixel(x,y);
 					Color filt1=System.Drawing.Color.FromArgb(System.Drawing.Color.White.ToArgb());
 					Color filt2=System.Drawing.Color.FromArgb(0,0,0,0);
 					
-					if(GetCLRS==filt1|GetCLRS==filt2)
+					if(clr==filt1|clr==filt2)
 					{
-						GetCLRS=pan1.BackColor;
+						clr=pan1.BackColor;
 					}
 					else
 					{
-						GetCLRS=brsh_Color;
+						clr=brsh_Color;
 					}
 
 
 					
-					g.FillRectangle(new SolidBrush(GetCLRS), x*Mass, y*Mass , Mass, Mass);
+					g.FillRectangle(new SolidBrush(clr), x*Mass, y*Mass , Mass, Mass);
 					g.DrawRectangle(new System.Drawing.Pen(System.Drawing.Color.Black, 1), x*Mass, y*Mass , Mass, Mass);
 					
 				}
@@ -725,7 +725,7 @@ namespace LCD_Image_Converter
 		/// The left button paints the brush colour and the right button paints the panel's back
 		/// colour. Each changes both the canvas pixel and its magnified cell.
 		/// </summary>
-		void FillR(int x1, int y1, MouseButtons Butt)
+		void FillR(int x1, int y1, MouseButtons button)
 		{
 
 			if(x1>=TrueSize.Width | y1>=TrueSize.Height)
@@ -735,7 +735,7 @@ namespace LCD_Image_Converter
 			
 			Graphics g=Graphics.FromImage(DrawingArea);
 			
-			if(Butt==MouseButtons.Left)
+			if(button==MouseButtons.Left)
 			{
 				g.FillRectangle(new SolidBrush(brsh_Color), x1*Mass, y1*Mass , Mass, Mass);
 				g.DrawRectangle(new System.Drawing.Pen(System.Drawing.Color.Black, 1), x1*Mass, y1*Mass , Mass, Mass);			
@@ -755,7 +755,7 @@ namespace LCD_Image_Converter
 					brY.Text="Y: "+(y1+1).ToString();			
 				}				
 			}
-			if(Butt==MouseButtons.Right)
+			if(button==MouseButtons.Right)
 			{
 				if(x1>TrueSize.Width | y1 > TrueSize.Height)
 				{

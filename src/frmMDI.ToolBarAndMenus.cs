@@ -91,7 +91,7 @@ namespace LCD_Image_Converter
 					if (DialogResult.OK == res)
 					{
 						brsh_Color = clrD.Color;
-						GetColor_ = clrD.Color.ToArgb();
+						threshold_Argb = clrD.Color.ToArgb();
 						FillPixelsColor();
 
 					}

@@ -190,8 +190,8 @@ namespace LCD_Image_Converter {
 		/// Stored as a packed ARGB int so it can be compared directly with
 		/// Bitmap.GetPixel(...).ToArgb().
 		/// </summary>
-		private int GetColor_ = Color.Red.ToArgb();
-		private Color GetCLRS;
+		private int threshold_Argb = Color.Red.ToArgb();
+		private Color picked_Color;
 		private UInt32 pWidth;
 		private UInt32 pHeight;
 		private Byte opt_Size;

@@ -106,7 +106,7 @@ namespace LCD_Image_Converter.Tests
             Run(() => Get<ColorDialog>("clrD").Color = Color.Blue);
             OnDialog(Ok); Tool(11);
             Assert.Equal(Color.Blue.ToArgb(), Get<Color>("brsh_Color").ToArgb());
-            Assert.Equal(Color.Blue.ToArgb(), Get<int>("GetColor_"));
+            Assert.Equal(Color.Blue.ToArgb(), Get<int>("threshold_Argb"));
             Run(() => Get<ColorDialog>("clrD").Color = Color.Yellow);
             OnDialog(Ok); Tool(12);
             Assert.Equal(Color.Yellow.ToArgb(), Get<Panel>("pan1").BackColor.ToArgb());
