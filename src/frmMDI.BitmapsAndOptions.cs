@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Linq;
-using System.Linq;
 using System.Windows.Forms;
 
 namespace LCD_Image_Converter

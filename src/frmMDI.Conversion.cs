@@ -107,7 +107,7 @@ public partial class frmMDI : Form{
 			arrBytes1[0]=(byte)(num_of_Bytes/256);
 			arrBytes1[1]=(byte)(num_of_Bytes%256);
 			arrBytes1[2]=byte.Parse(arrPict_Width[i].ToString());
-			Hex_Formated(0x10);
+			Hex_Formated(Data_B_Number);
 		}
 		txtFormated.Text+=End_O_F; viewCodeToolStripMenuItem_Click(sender,e);
 	}
@@ -152,8 +152,7 @@ public partial class frmMDI : Form{
 		Bitmap Bmp_new=new Bitmap(10,10);
 		Graphics Grph;
 		Grph=Graphics.FromImage(Bmp_new);
-		SizeF text_Size=new SizeF();
-		text_Size=Grph.MeasureString(wrt,LargeFont);
+		SizeF text_Size=Grph.MeasureString(wrt,LargeFont);
 		Grph.Dispose();Bmp_new.Dispose();
 		Bmp_new=new Bitmap((int)text_Size.Width,(int)text_Size.Height);
 		Grph = Graphics.FromImage (Bmp_new);
@@ -169,7 +168,7 @@ public partial class frmMDI : Form{
 		glyphPanel.Size=new Size((int)text_Size.Width,(int)text_Size.Height);
 		glyphPanel.TabIndex=0;
 		glyphPanel.TabStop=false;
-		glyphPanel.BackgroundImage=(Image)Bmp_new;
+		glyphPanel.BackgroundImage=Bmp_new;
 		glyphPanel.BorderStyle=BorderStyle.FixedSingle;
 		glyphPanel.MouseClick+=new MouseEventHandler(glyphPanel_Click);
 		glyphPanel.BackColor=	Color.LightGray;
@@ -218,7 +217,7 @@ public partial class frmMDI : Form{
 	  grph.Dispose();BMP.Dispose();
  	 // Italic styles lean beyond the measured box, so 8 extra pixels of width stop the slant from
  	 // being cut off.
- 	 if(Glob_Font.Style.ToString().Equals("Bold, Italic")||Glob_Font.Style==FontStyle.Italic)
+ 	 if(Glob_Font.Style==(FontStyle.Bold|FontStyle.Italic)||Glob_Font.Style==FontStyle.Italic)
 		  BMP=new Bitmap(txtSz.Width+8,txtSz.Height);		 
  	 else BMP=new Bitmap(txtSz.Width,txtSz.Height);
 	  grph=Graphics.FromImage(BMP);
@@ -306,7 +305,7 @@ public partial class frmMDI : Form{
 			 }
 		}
 	picClip_Font.Size=ClipScale.Size;
-	picClip_Font.Image=(Image)ClipScale;
+	picClip_Font.Image=ClipScale;
 	
 	DrawNet_Font((Bitmap)picClip_Font.Image);}
 	
@@ -406,7 +405,7 @@ public partial class frmMDI : Form{
 	arrBytes1[0]=(byte)(i/256);
 	arrBytes1[1]=(byte)(i%256);
 	arrBytes1[2]=byte.Parse(arrPict_Width[0].ToString());
-	ShowHex_Formated(0x0,16);
+	ShowHex_Formated(0x0,Data_B_Number);
 	txtHex.Text+=arrPict_Width[0].ToString();
 	Cursor=Cursors.Default;
 	arrDataBytes.Clear();arrOffset.Clear();arrPict_Width.Clear();
@@ -418,7 +417,7 @@ public partial class frmMDI : Form{
 	/// End_O_F after the last glyph.
 	/// </summary>
 	private void Hex_Formated(byte numB){
-	int i,j;
+	int j;
 	System.Text.StringBuilder strVl=new System.Text.StringBuilder();
 	for(j=0;j<=arrBytes1.GetUpperBound(0);j+=numB)
 		strVl.Append(Chk_SUM_F(j)); 
@@ -429,11 +428,11 @@ public partial class frmMDI : Form{
 	/// since a single image makes one block.
 	/// </summary>
 	private void ShowHex_Formated(int StartAddr,byte numB){
-	int i,j;
+	int j;
 	StringBuilder strVl=new System.Text.StringBuilder();Address=StartAddr;
 	for(j=0;j<=arrBytes1.GetUpperBound(0);j+=numB)
 		strVl.Append(Chk_SUM_F(j)); 
-	strVl.Append(":00000001FF\r\n");
+	strVl.Append(End_O_F+"\r\n");
 	txtFormated.Text+=strVl.ToString(); 
 	}
 	/// <summary>
@@ -452,19 +451,19 @@ public partial class frmMDI : Form{
 	// l_mult is the start index of the final partial record; for a 35-byte array l_mod is 3 and
 	// l_mult is 32, so the record at index 32 carries count 03. When the length is a multiple of
 	// 16, l_mult equals the length and no start index reaches it.
-	l_mod=(ushort)(arrBytes1.Length%16);l_mult=(ushort)((arrBytes1.Length/16)*16);
+	l_mod=(ushort)(arrBytes1.Length%Data_B_Number);l_mult=(ushort)((arrBytes1.Length/Data_B_Number)*Data_B_Number);
 	if(Start_I==l_mult){
-		sVal_=(":"+l_mod.ToString("X2")+Address.ToString("X4")+((byte)0x00).ToString("X2"));
+		sVal_=(":"+l_mod.ToString("X2")+Address.ToString("X4")+Data_Type.ToString("X2"));
 		iVal_SUM+=256-l_mod;Address+=l_mod;}
 	else{
-		sVal_=(":10"+Address.ToString("X4")+((byte)0x00).ToString("X2"));
-		iVal_SUM+=256-16;Address+=16;}
+		sVal_=(":"+Data_B_Number.ToString("X2")+Address.ToString("X4")+Data_Type.ToString("X2"));
+		iVal_SUM+=256-Data_B_Number;Address+=Data_B_Number;}
 	// Stops at the array end, so the final record's data length matches the l_mod count written in
 	// its header.
-	for(i=Start_I;i<=(Start_I+15);i++){
+	for(i=Start_I;i<=(Start_I+Data_B_Number-1);i++){
 	if(i>arrBytes1.GetUpperBound(0))break;
-		sVal_=(sVal_+((byte)arrBytes1.GetValue(i)).ToString("X2"));
-		iVal_SUM=iVal_SUM+(256-(byte)arrBytes1[i]);}
+		sVal_=(sVal_+arrBytes1[i].ToString("X2"));
+		iVal_SUM=iVal_SUM+(256-arrBytes1[i]);}
 	// Only the low byte of the accumulated sum is emitted. The ushort cast keeps the low 16 bits,
 	// and the last two hex digits of that are the checksum.
 	sVal=(ushort)iVal_SUM;strVl=sVal.ToString("X4");

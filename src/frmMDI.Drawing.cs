@@ -37,9 +37,9 @@ namespace LCD_Image_Converter
 
             int red, green, blue, sum;
 
-            red = int.Parse(picked_Color.R.ToString());
-            green = int.Parse(picked_Color.G.ToString());
-            blue = int.Parse(picked_Color.B.ToString());
+            red = picked_Color.R;
+            green = picked_Color.G;
+            blue = picked_Color.B;
 
             // Packs the colour into 16-bit RGB565: 5 bits red, 6 bits green, 5 bits blue. Red
             // keeps its top 5 bits, green its top 6 and blue its top 5, so the low bits are
@@ -530,7 +530,7 @@ namespace LCD_Image_Converter
 				yL=-1;
 				tracking=false;
 								
-				Bitmap copy_bmp = new Bitmap ((Bitmap)TrueSize, TrueSize.Size);
+				Bitmap copy_bmp = new Bitmap (TrueSize, TrueSize.Size);
 				undoRedo.InsertBitmapForUndoRedo(copy_bmp);
 
 			}
@@ -955,24 +955,11 @@ namespace LCD_Image_Converter
 				return;
 			}
 
-			string str;
-			
-			// The text goes through UTF-8 and back, which gives back the same string.
-			char [] chars = new char [txtD.Text.Length];
-			txtD.Text.CopyTo(0, chars, 0, txtD.Text.Length);
-
-			byte[] encodedBytes=new byte[chars.Length];
-			encodedBytes= Encoding.UTF8.GetBytes(chars);
-
-
-			
-			str  = Encoding.UTF8.GetString(encodedBytes);
+			string str = txtD.Text;
 
 			ClipBArea = new Bitmap(10, 10);
 			
 			TxtGraph=Graphics.FromImage(ClipBArea);
-			SizeF measure = new SizeF();
-			measure =TxtGraph.MeasureString(str, txtD.Font);
 
 			System.Windows.Forms.TextFormatFlags tf = System.Windows.Forms.TextFormatFlags.NoPadding;
 			TxtGraph.TextRenderingHint = TextRenderingHint.SingleBitPerPixel;
@@ -984,7 +971,7 @@ namespace LCD_Image_Converter
 			{
 				str+="&";
 			}
-			measure= System.Windows.Forms.TextRenderer.MeasureText(TxtGraph, str, txtD.Font, s, tf);
+			SizeF measure= System.Windows.Forms.TextRenderer.MeasureText(TxtGraph, str, txtD.Font, s, tf);
 			
 			
 			// If the text does not fit on the canvas, text mode is cancelled: all tool buttons are
@@ -1020,19 +1007,13 @@ namespace LCD_Image_Converter
 			
 			try
 			{
-				StringFormat stringFormat = new StringFormat();
-
 				TxtGraph.TextRenderingHint = TextRenderingHint.SingleBitPerPixel;
 				TxtGraph.InterpolationMode= InterpolationMode.HighQualityBicubic; 
 				TxtGraph.DrawString(str, txtD.Font, myBrush, 0, 0);
 
 				int h, g;
 
-				System.Drawing.Size size_= new System.Drawing.Size();;
-				size_ = ClipBArea.Size;
-
-				Bitmap copy_bmp;
-				copy_bmp = new Bitmap(size_.Width*Mass, ClipBArea.Size.Height*Mass);
+				Bitmap copy_bmp = new Bitmap(ClipBArea.Width*Mass, ClipBArea.Height*Mass);
 
 				for( h=0; h<ClipBArea.Width; h++)
 				{
@@ -1043,7 +1024,7 @@ namespace LCD_Image_Converter
 						
 						// This uses the same selection test as the stamp in pan1_OnMouseDown, so
 						// the preview shows exactly the pixels that will be stamped.
-						if((cRGB.ToArgb() < System.Drawing.Color.LightGray.ToArgb()) | (ClipBArea.GetPixel(h,g).R==255))
+						if((cRGB.ToArgb() < System.Drawing.Color.LightGray.ToArgb()) | (cRGB.R==255))
 						{						
 							Fill_Bitmap(copy_bmp, h, g);
 						}

@@ -154,16 +154,9 @@ namespace LCD_Image_Converter
 				string ext = Path.GetExtension(saveDlg.FileName).ToUpper();
 				Ici = GetEncoderInfo(ext == ".BMP" ? "image/bmp" : ext == ".JPG" ? "image/jpeg" : ext == ".GIF" ? "image/gif" : "image/tiff");
 
-				System.Drawing.Imaging.Encoder Enc = System.Drawing.Imaging.Encoder.SaveFlag;
-				System.Drawing.Imaging.EncoderParameter EncParm;
+				System.Drawing.Imaging.Encoder Enc = System.Drawing.Imaging.Encoder.ColorDepth;
 				System.Drawing.Imaging.EncoderParameters EncParms = new System.Drawing.Imaging.EncoderParameters(1);
-		
-				Enc = System.Drawing.Imaging.Encoder.ColorDepth;
-				EncParm = new System.Drawing.Imaging.EncoderParameter(Enc, 11L);
-				EncParms = new System.Drawing.Imaging.EncoderParameters(1);
-
-				EncParm = new System.Drawing.Imaging.EncoderParameter(Enc, 24L);
-				EncParms.Param[0] = EncParm;
+				EncParms.Param[0] = new System.Drawing.Imaging.EncoderParameter(Enc, 24L);
 
 				TrueSize.Save(saveDlg.FileName, Ici, EncParms);
 			}
@@ -465,7 +458,7 @@ namespace LCD_Image_Converter
 				picClip.Visible = true;
 				// The pasted picture is enlarged by Mass so it matches the zoomed grid, and gets
 				// its own grid lines.
-				picClip.Image = (Image) new Bitmap(ClipBArea, (ClipBArea.Size.Width)*Mass,(ClipBArea.Size.Height)*Mass);
+				picClip.Image = new Bitmap(ClipBArea, (ClipBArea.Size.Width)*Mass,(ClipBArea.Size.Height)*Mass);
 
 				DrawNet((Bitmap)picClip.Image);
 				// PasteClip marks that a clipboard picture is being moved over the canvas.
@@ -609,7 +602,6 @@ namespace LCD_Image_Converter
 			{
 				do
 				{
-					Tmpsz = new char[3];
 					Tmpsz = rdr.ReadChars(3);
 					st.Position = st.Position + 6;
 					// Only the two digits after the leading character are parsed; a count of 0 ends
@@ -623,7 +615,6 @@ namespace LCD_Image_Converter
 					else
 					{
 						// A count of 0x10 reads 32 characters, giving 16 bytes.
-						Tmpsz = new char[Tmpbyte*2];
 						Tmpsz = rdr.ReadChars(Tmpbyte*2);
 				
 						st.Position = st.Position + 4;
@@ -647,7 +638,7 @@ namespace LCD_Image_Converter
 			}
 
 			//переводим наш список массивов в одномерный массив	
-			arrPict = arrBytes.ToArray(System.Type.GetType("System.Byte"));
+			arrPict = arrBytes.ToArray(typeof(byte));
 		}
 		#endregion
 		
